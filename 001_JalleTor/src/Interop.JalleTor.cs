@@ -99,6 +99,8 @@ namespace JalleTor
 		[PreserveSig]
 		[DispId(-552)]
 		public extern virtual void AboutBox();
+
+		public virtual extern event _DGalvetecCommEvents_ReceivingEventHandler Receiving;
 	}
 
 	[ComImport]
@@ -199,6 +201,21 @@ namespace JalleTor
 		[PreserveSig]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void Receiving(int nReceived, int nTotal);
+	}
+
+	[ComImport]
+	[Guid("7FCF6945-BDC2-4222-AF5A-60FEB0C3318C")]
+	[CoClass(typeof(GalvetecCommClass))]
+	public interface GalvetecComm : _DGalvetecComm, _DGalvetecCommEvents_Event
+	{
+	}
+
+	[ComEventInterface(typeof(_DGalvetecCommEvents), typeof(_DGalvetecCommEvents_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface _DGalvetecCommEvents_Event
+	{
+		event _DGalvetecCommEvents_ReceivingEventHandler Receiving;
 	}
 
 	/// <summary>
@@ -373,7 +390,7 @@ namespace JalleTor
 
 		public void Dispose()
 		{
-			this.Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -12,6 +12,19 @@ namespace GARCOMMLib
     [ComImport, Guid("914DF45E-484F-41AD-A02C-17BF2318AD63"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("GARCOMMLib._DGarCommEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     public class GarCommClass : _DGarComm, GarComm, _DGarCommEvents_Event
     {
+        [DispId(1)]
+        public virtual extern int BaudRate { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        [DispId(2)]
+        public virtual extern short CommPort { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        [DispId(3)]
+        public virtual extern short Parity { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        [DispId(4)]
+        public virtual extern short DataLength { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        [DispId(5)]
+        public virtual extern short StopBit { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        public virtual extern event _DGarCommEvents_ReceivingEventHandler Receiving;
+        public virtual extern event _DGarCommEvents_NMEAReceivedEventHandler NMEAReceived;
+        public virtual extern event _DGarCommEvents_ChangeTransferSpeedEventHandler ChangeTransferSpeed;
         /// <summary>
         /// PreserveSig makes the value returned by the component arrive here as a plain return
         /// value instead of an HRESULT being turned into an exception. Callers therefore have to

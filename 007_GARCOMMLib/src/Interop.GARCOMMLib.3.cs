@@ -15,6 +15,21 @@ namespace GARCOMMLib
 	[ComImport]
 	public interface _DGarComm
 	{
+		[DispId(1)]
+		int BaudRate { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+
+		[DispId(2)]
+		short CommPort { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+
+		[DispId(3)]
+		short Parity { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+
+		[DispId(4)]
+		short DataLength { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+
+		[DispId(5)]
+		short StopBit { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+
 		/// <summary>
 		/// PreserveSig with InternalCall means the runtime marshals the call and the declared
 		/// return is the method's own result, not an HRESULT; changing the return type changes what
@@ -410,6 +425,23 @@ namespace GARCOMMLib
 		[DispId(3)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void ChangeTransferSpeed(int newSpeed);
+	}
+
+	[ComImport]
+	[Guid("84689633-94FB-4413-B7D6-034F2BB2C741")]
+	[CoClass(typeof(GarCommClass))]
+	public interface GarComm : _DGarComm, _DGarCommEvents_Event
+	{
+	}
+
+	[ComEventInterface(typeof(_DGarCommEvents), typeof(_DGarCommEvents_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface _DGarCommEvents_Event
+	{
+		event _DGarCommEvents_ReceivingEventHandler Receiving;
+		event _DGarCommEvents_NMEAReceivedEventHandler NMEAReceived;
+		event _DGarCommEvents_ChangeTransferSpeedEventHandler ChangeTransferSpeed;
 	}
 
 	/// <summary>
