@@ -3,6 +3,9 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
+// The native libraries keep one shared state per process, so test classes run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>

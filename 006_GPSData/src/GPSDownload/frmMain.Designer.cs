@@ -73,6 +73,7 @@ namespace GPSDownload
             this.panel1.Size = new System.Drawing.Size(292, 241);
             this.panel1.TabIndex = 1;
             this.panel1.Paint += new System.Windows.Forms.PaintEventHandler(this.panel1_Paint);
+            this.panel1.Resize += new System.EventHandler(this.panel1_Resize);
             // 
             // frmMain
             // 
