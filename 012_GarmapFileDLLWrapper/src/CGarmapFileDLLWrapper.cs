@@ -90,5 +90,18 @@ namespace GarmapFileDLLWrapper
 
 		[DllImport("GarmapFileDll.dll")]
 		public static extern void ConvertSegmentDno_to_TrackDno_GMPF(int tno, int sg, int index, ref int dno);
+
+		/// <summary>
+		/// Adds an empty track and returns its index (from 0); AddTrackSegment_GMPF then opens a
+		/// segment (returns its number, from 1) and AddTrackData_GMPF appends a point to the last one.
+		/// </summary>
+		[DllImport("GarmapFileDll.dll")]
+		public static extern int AddTrack_GMPF(string name);
+
+		[DllImport("GarmapFileDll.dll")]
+		public static extern int AddTrackSegment_GMPF(int tno);
+
+		[DllImport("GarmapFileDll.dll")]
+		public static extern void AddTrackData_GMPF(int tno, double lat, double lon, double alt, int unixutc);
 	}
 }

@@ -477,7 +477,7 @@ namespace VideoTrack
 
                 // The same handler serves open and add; sender decides the title, multiselect and
                 // action.
-                openFileDialog1.Title = (sender == openTrackLogToolStripMenuItem) ? "Open track log" : "Add track log";
+                openFileDialog1.Title = (sender == addTrackLogToolStripMenuItem) ? "Add track log" : "Open track log";
                 openFileDialog1.CheckFileExists = true;
                 openFileDialog1.Filter = "Track log(*.igc;*.gm2)|*.igc;*.gm2|all(*.*)|*.*";
                 openFileDialog1.InitialDirectory = m_frmOptions.TracklogFolderPath;
@@ -1627,7 +1627,7 @@ namespace VideoTrack
                 dGVFliAnaLbyD.Columns[a++].Width = 50;
                 dGVFliAnaLbyD.Columns.Add("_dist", "D[m]");
                 dGVFliAnaLbyD.Columns[a++].Width = 50;
-                dGVFliAnaLbyD.Columns.Add("_vel", "S[km/s]");
+                dGVFliAnaLbyD.Columns.Add("_vel", "S[km/h]");
                 dGVFliAnaLbyD.Columns[a++].Width = 50;
                 dGVFliAnaLbyD.Columns.Add("_lbyd", "L/D");
                 dGVFliAnaLbyD.Columns[a++].Width = 50;
@@ -2960,13 +2960,11 @@ namespace VideoTrack
                 foreach (string filename in FileList)
                 {
 
-                    if (fmgr.JudgeFiletype(filename, CFilenameMgr.FileKind.GARMAPFILE))
+                    if (fmgr.JudgeFiletype(filename, CFilenameMgr.FileKind.GARMAPFILE) || fmgr.JudgeFiletype(filename, CFilenameMgr.FileKind.IGCFILE))
                     {
                         // The track library holds one file at a time. Each added file is loaded,
                         // copied into plain arrays, and the main track is reloaded afterwards.
-                        CGarmapFileDLLWrapper.DeleteTrackAll_GMPF();
-                        CGarmapFileDLLWrapper.DeleteWaypointAll_GMPF();
-                        CGarmapFileDLLWrapper.Load_GMPF(filename);
+                        LoadTrackLog(filename);
 
 
                         if (0 < CGarmapFileDLLWrapper.GetTrackCount_GMPF())
@@ -2983,7 +2981,7 @@ namespace VideoTrack
                 CGarmapFileDLLWrapper.DeleteWaypointAll_GMPF();
                 // Restores the main track from its file name. Anything in memory that was not
                 // saved to the file is replaced by the file's contents.
-                CGarmapFileDLLWrapper.Load_GMPF(m_TrackLogFilename);
+                LoadTrackLog(m_TrackLogFilename);
 
                 fTrackPixelDataValid = false;
                 fAltPixelDataValid = false;

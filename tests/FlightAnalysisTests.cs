@@ -1,0 +1,250 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using VideoTrack;
+using Xunit;
+using FA = FlightAnalysisDLLWrapper.CFlightAnalysisDLLWrapper;
+
+namespace Tests
+{
+    /// <summary>
+    /// VideoTrack's flight analysis (Lift and L/D tabs, flight properties, map highlight) through
+    /// frmMain, frmAltCal's takeoff sites, and the analysis rules they rest on.
+    /// </summary>
+    public class FlightAnalysisTests
+    {
+        const int T0 = 1721037600; // 2024-07-15 10:00:00 UTC
+
+        /// <summary>IGC B record; lat/lon in thousandths of a minute north and east of 35N 139E.</summary>
+        static string B(int t, int dlat, int dlon, int alt)
+        {
+            int s = t % 86400, lat = 35 * 60000 + dlat, lon = 139 * 60000 + dlon;
+            return string.Format("B{0:00}{1:00}{2:00}{3:00}{4:00000}N{5:000}{6:00000}EA{7:00000}{7:00000}",
+                s / 3600, s / 60 % 60, s % 60, lat / 60000, lat % 60000, lon / 60000, lon % 60000, alt);
+        }
+
+        /// <summary>
+        /// Fixes 4 s apart, legs of 0.018' (33.36 m, 30.0 km/h). Track dno 0-1 on the ground
+        /// (analysis starts at dno 1), 8 legs north losing 3 m each, two circles right (24 turns of
+        /// 30 deg, dno 9-33) gaining 4 m a fix, 8 legs north losing 3 m, two circles left (dno
+        /// 41-65) gaining 2 m, 8 legs north at the same height (landing dno 73), 2 fixes on the ground.
+        /// </summary>
+        static frmMain OpenFlight()
+        {
+            var lines = new List<string> { "AXXXTEST", "HFDTE150724" };
+            double y = 0, x = 0, h = 0;
+            int alt = 1000, t = T0;
+            Action fix = () => { lines.Add(B(t, (int)Math.Round(y), (int)Math.Round(x), alt)); t += 4; };
+            Action<int, double, int> legs = (n, turn, climb) =>
+            {
+                for (int i = 0; i < n; i++)
+                {
+                    h += turn;
+                    y += 18 * Math.Cos(h * Math.PI / 180);
+                    x += 18 * Math.Sin(h * Math.PI / 180) / Math.Cos(35 * Math.PI / 180);
+                    alt += climb;
+                    fix();
+                }
+            };
+            fix(); fix();
+            legs(8, 0, -3); legs(24, 30, 4); legs(8, 0, -3); legs(24, -30, 2); legs(8, 0, 0);
+            fix(); fix();
+            string file = Path.Combine(Forms.TempDir(), "circles.igc");
+            File.WriteAllLines(file, lines);
+
+            // What frmMain_Load sets up, then the steps processOpenFilelist takes for a track file.
+            // Mono cannot compile processOpenFilelist or ProcessNewTrackData's SendTakeoffTime
+            // (frmVideo needs WPF), so the steps these jobs need are called one by one.
+            frmMain f = new frmMain();
+            Forms.Call(f, "initMultiFlightlist");
+            FA.SetCenteringThresholdFlightData(2.0, 45.0);
+            Assert.True((bool)Forms.Call(f, "LoadTrackLog", file));
+            Forms.Set(f, "m_TrackLogFilename", file);
+            foreach (string step in new[] { "SetTrackName_to_TrackSelControl", "DoAnalysisFlight", "UpdateFlightProperty",
+                "SetTrackViewParameter", "UpdateFlightAnalysisResult", "UpdateFlightAnalysisLbyD" })
+                Forms.Call(f, step);
+            return f;
+        }
+
+        static string[] Row(frmMain f, string grid, int row)
+        {
+            DataGridViewRow r = Forms.Get<DataGridView>(f, grid).Rows[row];
+            return Enumerable.Range(0, 6).Select(c => (string)r.Cells[c].Value).ToArray();
+        }
+
+        [Fact]
+        public void LiftListsEachCircleWithItsDirectionAndClimbRate()
+        {
+            using (frmMain f = OpenFlight())
+            {
+                Assert.Equal(2, Forms.Get<DataGridView>(f, "dGVFlightAnalysis").RowCount);
+                Assert.Equal(new[] { "976", "1072", "96", "96.0", "R", "1.0" }, Row(f, "dGVFlightAnalysis", 0));
+                Assert.Equal(new[] { "1048", "1096", "48", "96.0", "L", "0.5" }, Row(f, "dGVFlightAnalysis", 1));
+            }
+        }
+
+        [Fact]
+        public void LbyDListsTheGlidesBeforeBetweenAndAfterTheCircles()
+        {
+            using (frmMain f = OpenFlight())
+            {
+                Assert.Equal(3, Forms.Get<DataGridView>(f, "dGVFliAnaLbyD").RowCount);
+                Assert.Equal(new[] { "1000", "976", "24", "267", "30.0", "11.1" }, Row(f, "dGVFliAnaLbyD", 0));
+                Assert.Equal(new[] { "1072", "1048", "24", "267", "30.0", "11.1" }, Row(f, "dGVFliAnaLbyD", 1));
+                // A glide that loses no height has L/D 0.
+                Assert.Equal(new[] { "1096", "1096", "0", "267", "30.0", "0.0" }, Row(f, "dGVFliAnaLbyD", 2));
+            }
+        }
+
+        [Fact]
+        public void FlightPropertiesShowAverageSpeedAndCenteringCounts()
+        {
+            using (frmMain f = OpenFlight())
+            {
+                ListBox prop = Forms.Get<ListBox>(f, "lBFlightProperty");
+                string avg = (string)prop.Items[5];
+                Assert.Equal(30.0, double.Parse(avg.Substring(4, avg.Length - 8)), 0);
+                Assert.Equal("R centering: 1", prop.Items[6]);
+                Assert.Equal("L centering: 1", prop.Items[7]);
+            }
+        }
+
+        [Fact]
+        public void SelectingALiftOrLbyDRowDrawsThatPartOfTheTrackInBlack()
+        {
+            using (frmMain f = OpenFlight())
+            {
+                Control map = Forms.Get<SplitContainer>(f, "splitContainer2").Panel1;
+                Func<Bitmap> paint = () =>
+                {
+                    Bitmap bmp = new Bitmap(map.Width, map.Height);
+                    using (Graphics g = Graphics.FromImage(bmp))
+                        Forms.Call(f, "splitContainer2_Panel1_Paint", map, new PaintEventArgs(g, new Rectangle(0, 0, map.Width, map.Height)));
+                    return bmp;
+                };
+                Func<Bitmap, bool> hasBlack = bmp =>
+                {
+                    for (int x = 0; x < bmp.Width; x++)
+                        for (int y = 0; y < bmp.Height; y++)
+                            if (bmp.GetPixel(x, y).ToArgb() == Color.Black.ToArgb()) return true;
+                    return false;
+                };
+                Assert.False(hasBlack(paint()));
+                Point[] track = Forms.Get<Point[][]>(f, "s_trackpoints")[0];
+                TabControl tabs = Forms.Get<TabControl>(f, "tabControl1");
+
+                tabs.SelectedTab = Forms.Get<TabPage>(f, "tPFlightAnalysisLift");
+                DataGridView lift = Forms.Get<DataGridView>(f, "dGVFlightAnalysis");
+                lift.CurrentCell = lift.Rows[1].Cells[0];
+                Assert.Equal(track.Skip(41).Take(25), Forms.Get<Point[]>(f, "s_trackAnalysisPoints"));
+                Assert.True(hasBlack(paint()));
+
+                tabs.SelectedTab = Forms.Get<TabPage>(f, "tPFliAnaLbyD");
+                DataGridView lbyd = Forms.Get<DataGridView>(f, "dGVFliAnaLbyD");
+                lbyd.CurrentCell = lbyd.Rows[2].Cells[0];
+                Assert.Equal(track.Skip(65).Take(9), Forms.Get<Point[]>(f, "s_trackAnalysisPoints"));
+            }
+        }
+
+        /// <summary>Fixes 4 s and 30 m apart: a leg north, one leg per turn, a last straight leg.</summary>
+        static void Analyse(double turn, int count)
+        {
+            double lat = 35, lon = 139, h = 0;
+            FA.ClearFlightData();
+            FA.AddFlightData(lat, lon, 1000, T0);
+            for (int i = 0; i <= count + 1; i++)
+            {
+                h += (0 < i && i <= count) ? turn : 0;
+                lat += 30 * Math.Cos(h * Math.PI / 180) / 111195;
+                lon += 30 * Math.Sin(h * Math.PI / 180) / (111195 * Math.Cos(lat * Math.PI / 180));
+                FA.AddFlightData(lat, lon, 999 - i, T0 + 4 * (i + 1));
+            }
+            FA.DoAnalysisFlightData();
+        }
+
+        [Fact]
+        public void ATurnCountsAsCirclingBetweenTheThresholdsForAFullCircleInItsDirection()
+        {
+            FA.SetCenteringThresholdFlightData(2.0, 45.0);
+            int from = -1, to = -1;
+            Analyse(2.1, 180);
+            FA.GetClimbDataIndexFlightData(0, ref from, ref to);
+            Assert.Equal(new[] { 1, 1, 0, 1, 181, 1 }, new[] { FA.GetClimbCountFlightData(), FA.GetCWCenteringCountFlightData(),
+                FA.GetCCWCenteringCountFlightData(), from, to, FA.GetCenteringStatusFlightData(from) });
+            Analyse(-44, 9);
+            Assert.Equal(new[] { 1, 0, 1, -1, 0 }, new[] { FA.GetClimbCountFlightData(), FA.GetCWCenteringCountFlightData(),
+                FA.GetCCWCenteringCountFlightData(), FA.GetCenteringStatusFlightData(1), FA.GetCenteringStatusFlightData(0) });
+            Analyse(1.9, 200);
+            Assert.Equal(0, FA.GetClimbCountFlightData());
+            Analyse(46, 9);
+            Assert.Equal(0, FA.GetClimbCountFlightData());
+            Analyse(30, 11); // 330 degrees: not a full circle
+            Assert.Equal(0, FA.GetClimbCountFlightData());
+        }
+
+        [Fact]
+        public void AFlightWithNoCirclingIsOneGlide()
+        {
+            Analyse(0, 10);
+            int from = -1, to = -1;
+            FA.GetStraightGlideDataIndexFlightData(0, ref from, ref to);
+            Assert.Equal(new[] { 0, 0, 0, 1, 0, 12 }, new[] { FA.GetClimbCountFlightData(), FA.GetCWCenteringCountFlightData(),
+                FA.GetCCWCenteringCountFlightData(), FA.GetStraightGlideCountFlightData(), from, to });
+            Assert.Equal(360.0, FA.GetStraightGlideDistanceFlightData(0), 1);
+            Assert.Equal(27.0, FA.GetStraightGlideSpeedFlightData(0), 1);
+            Assert.Equal(30.0, FA.GetStraightGlideLbyDFlightData(0), 1);
+            Assert.Equal(27.0, FA.GetAverageSpeedFlightData(), 1);
+        }
+
+        /// <summary>
+        /// A frmAltCal as frmVideo makes it. Its constructor loads areainfo.xml and shows a box when
+        /// that is missing, so a missing file is first written with the built-in sites.
+        /// </summary>
+        static frmAltCal NewAltCal()
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Fukuro", "VideoTrack");
+            if (!File.Exists(Path.Combine(dir, "areainfo.xml")))
+            {
+                Directory.CreateDirectory(dir);
+                using (FileStream fs = new FileStream(Path.Combine(dir, "areainfo.xml"), FileMode.Create))
+                    new XmlSerializer(typeof(CAreaInfoManipulator)).Serialize(fs, new CAreaInfoManipulator());
+            }
+            return new frmAltCal();
+        }
+
+        [Fact]
+        public void TakeoffAltitudeComesFromTheFirstSiteWithin1000m()
+        {
+            using (frmAltCal altcal = NewAltCal())
+            {
+                Forms.Set(altcal, "m_aim", new CAreaInfoManipulator()); // the built-in sites
+                Assert.Equal(490.0, altcal.requestTakeoffAltitude(36.276634 + 0.008, 140.145725)); // 890 m from 足尾
+                Assert.Equal(-1.0, altcal.requestTakeoffAltitude(36.276634 + 0.010, 140.145725)); // 1110 m
+                Assert.Equal(-1.0, altcal.requestTakeoffAltitude(35.681, 139.767));
+            }
+        }
+
+        [Fact]
+        public void SavedSitesAndSwitchLoadBackInPlaceOfTheBuiltInList()
+        {
+            string name = "areainfo-" + Guid.NewGuid().ToString("N") + ".xml";
+            // Disposed forms are not finalized, so the edited list never reaches areainfo.xml.
+            using (frmAltCal saved = NewAltCal())
+            using (frmAltCal loaded = NewAltCal())
+            {
+                Forms.Get<CAreaInfoManipulator>(saved, "m_aim").m_areainfolist = new[] { new CAreaInfo("site", 10.0, 20.0, 123.0) };
+                saved.AutoAltCalEnabled = false;
+                saved.save(name);
+                loaded.load(name);
+                File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Fukuro", "VideoTrack", name));
+                Assert.False(loaded.AutoAltCalEnabled);
+                Assert.Equal(123.0, loaded.requestTakeoffAltitude(10.001, 20.0));
+                Assert.Equal(-1.0, loaded.requestTakeoffAltitude(36.276634, 140.145725));
+            }
+        }
+    }
+}
