@@ -16,7 +16,7 @@
 //   speed = distance / time (km/h), L/D = distance / (start - end altitude), 0 if no height lost
 //   or gained, negative if gained.
 // - Average speed = distance along all fixes / time from the first to the last fix (km/h).
-#include <cmath>
+#include "Geo.h"
 #include <vector>
 
 namespace
@@ -24,34 +24,17 @@ namespace
 struct Fix { double lat, lon, alt; int time; };
 struct Range { int from, to; };
 
-const double RAD = 3.14159265358979323846 / 180.0;
-
 std::vector<Fix> g_fixes;
 std::vector<int> g_status;
 std::vector<Range> g_climbs;
 std::vector<Range> g_glides;
 double g_min = 2.0, g_max = 45.0;
 
-double distance(const Fix &a, const Fix &b)
-{
-    double dlat = (b.lat - a.lat) * RAD, dlon = (b.lon - a.lon) * RAD;
-    double h = std::sin(dlat / 2) * std::sin(dlat / 2) +
-               std::cos(a.lat * RAD) * std::cos(b.lat * RAD) * std::sin(dlon / 2) * std::sin(dlon / 2);
-    return 2.0 * 6371000.0 * std::asin(std::sqrt(h < 1.0 ? h : 1.0));
-}
-
-double bearing(const Fix &a, const Fix &b)
-{
-    double dlon = (b.lon - a.lon) * RAD;
-    double y = std::sin(dlon) * std::cos(b.lat * RAD);
-    double x = std::cos(a.lat * RAD) * std::sin(b.lat * RAD) - std::sin(a.lat * RAD) * std::cos(b.lat * RAD) * std::cos(dlon);
-    return std::atan2(y, x) / RAD;
-}
 
 double pathLength(int from, int to)
 {
     double d = 0.0;
-    for (int i = from; i < to; i++) d += distance(g_fixes[i], g_fixes[i + 1]);
+    for (int i = from; i < to; i++) d += geo::distance(g_fixes[i], g_fixes[i + 1]);
     return d;
 }
 
@@ -92,7 +75,7 @@ void DoAnalysisFlightData()
     double prev = 0.0;
     for (int i = 0; i + 1 < n; i++)
     {
-        double h = (0.0 < distance(g_fixes[i], g_fixes[i + 1])) ? bearing(g_fixes[i], g_fixes[i + 1]) : prev;
+        double h = (0.0 < geo::distance(g_fixes[i], g_fixes[i + 1])) ? geo::bearing(g_fixes[i], g_fixes[i + 1]) : prev;
         if (0 < i)
         {
             double t = std::fmod(h - prev + 540.0, 360.0) - 180.0;

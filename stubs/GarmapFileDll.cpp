@@ -3,7 +3,7 @@
 // in memory, read from and written to the gm2 track file (a plain text form described in the
 // README), IGC flight logs and KML.
 // Tracks are numbered from 0, segments from 1, data numbers (dno) from 0 over the whole track.
-#include <cmath>
+#include "Geo.h"
 #include <cstdio>
 #include <cstdlib>
 #include <cstring>
@@ -26,26 +26,6 @@ int clampDno(const Track &t, int dno) { return dno < 0 ? 0 : (dno >= (int)t.pts.
 int segFirst(const Track &t, int sg) { return t.segs[sg - 1]; }
 int segLast(const Track &t, int sg) { return (sg < (int)t.segs.size() ? t.segs[sg] : (int)t.pts.size()) - 1; }
 bool validSeg(const Track *t, int sg) { return t && 1 <= sg && sg <= (int)t->segs.size(); }
-
-const double PI = 3.14159265358979323846;
-const double RAD = PI / 180.0;
-
-double distance(const Point &a, const Point &b)
-{
-    double dlat = (b.lat - a.lat) * RAD, dlon = (b.lon - a.lon) * RAD;
-    double h = std::sin(dlat / 2) * std::sin(dlat / 2) +
-               std::cos(a.lat * RAD) * std::cos(b.lat * RAD) * std::sin(dlon / 2) * std::sin(dlon / 2);
-    return 2.0 * 6371000.0 * std::asin(std::sqrt(h < 1.0 ? h : 1.0));
-}
-
-double bearing(const Point &a, const Point &b)
-{
-    double dlon = (b.lon - a.lon) * RAD;
-    double y = std::sin(dlon) * std::cos(b.lat * RAD);
-    double x = std::cos(a.lat * RAD) * std::sin(b.lat * RAD) - std::sin(a.lat * RAD) * std::cos(b.lat * RAD) * std::cos(dlon);
-    double d = std::atan2(y, x) / RAD;
-    return d < 0.0 ? d + 360.0 : d;
-}
 
 // days since 1970-01-01 of a civil date (UTC, no time zone involved)
 long daysFromCivil(int y, int m, int d)
@@ -308,7 +288,7 @@ double GetTrackDirection_GMPF(int tno, int dno)
     Track *t = track(tno);
     if (!t || t->pts.size() < 2) return 0.0;
     int to = dno < 1 ? 1 : clampDno(*t, dno);
-    return bearing(t->pts[to - 1], t->pts[to]);
+    return geo::bearing(t->pts[to - 1], t->pts[to]);
 }
 
 // Metres along the track; ends outside the track are taken at its first and last point.
@@ -319,7 +299,7 @@ double GetTrackDistance_GMPF(int tno, int from, int to)
     from = clampDno(*t, from);
     to = clampDno(*t, to);
     double sum = 0.0;
-    for (int i = from; i < to; i++) sum += distance(t->pts[i], t->pts[i + 1]);
+    for (int i = from; i < to; i++) sum += geo::distance(t->pts[i], t->pts[i + 1]);
     return sum;
 }
 
@@ -342,7 +322,7 @@ void GetInAirFromTo_GMPF(int tno, int sg, double speedKmh, int *from, int *to)
     for (int i = first; i < last; i++)
     {
         int dt = t->pts[i + 1].utc - t->pts[i].utc;
-        if (dt <= 0 || distance(t->pts[i], t->pts[i + 1]) / dt * 3.6 < speedKmh) continue;
+        if (dt <= 0 || geo::distance(t->pts[i], t->pts[i + 1]) / dt * 3.6 < speedKmh) continue;
         if (!found) *from = i;
         *to = i + 1;
         found = true;

@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 using VideoTrack;
 using Xunit;
 using FA = FlightAnalysisDLLWrapper.CFlightAnalysisDLLWrapper;
+using static Tests.Flights;
 
 namespace Tests
 {
@@ -17,16 +18,6 @@ namespace Tests
     /// </summary>
     public class FlightAnalysisTests
     {
-        const int T0 = 1721037600; // 2024-07-15 10:00:00 UTC
-
-        /// <summary>IGC B record; lat/lon in thousandths of a minute north and east of 35N 139E.</summary>
-        static string B(int t, int dlat, int dlon, int alt)
-        {
-            int s = t % 86400, lat = 35 * 60000 + dlat, lon = 139 * 60000 + dlon;
-            return string.Format("B{0:00}{1:00}{2:00}{3:00}{4:00000}N{5:000}{6:00000}EA{7:00000}{7:00000}",
-                s / 3600, s / 60 % 60, s % 60, lat / 60000, lat % 60000, lon / 60000, lon % 60000, alt);
-        }
-
         /// <summary>
         /// Fixes 4 s apart, legs of 0.018' (33.36 m, 30.0 km/h). Track dno 0-1 on the ground
         /// (analysis starts at dno 1), 8 legs north losing 3 m each, two circles right (24 turns of
@@ -35,7 +26,7 @@ namespace Tests
         /// </summary>
         static frmMain OpenFlight()
         {
-            var lines = new List<string> { "AXXXTEST", "HFDTE150724" };
+            var lines = new List<string>();
             double y = 0, x = 0, h = 0;
             int alt = 1000, t = T0;
             Action fix = () => { lines.Add(B(t, (int)Math.Round(y), (int)Math.Round(x), alt)); t += 4; };
@@ -53,21 +44,7 @@ namespace Tests
             fix(); fix();
             legs(8, 0, -3); legs(24, 30, 4); legs(8, 0, -3); legs(24, -30, 2); legs(8, 0, 0);
             fix(); fix();
-            string file = Path.Combine(Forms.TempDir(), "circles.igc");
-            File.WriteAllLines(file, lines);
-
-            // What frmMain_Load sets up, then the steps processOpenFilelist takes for a track file.
-            // Mono cannot compile processOpenFilelist or ProcessNewTrackData's SendTakeoffTime
-            // (frmVideo needs WPF), so the steps these jobs need are called one by one.
-            frmMain f = new frmMain();
-            Forms.Call(f, "initMultiFlightlist");
-            FA.SetCenteringThresholdFlightData(2.0, 45.0);
-            Assert.True((bool)Forms.Call(f, "LoadTrackLog", file));
-            Forms.Set(f, "m_TrackLogFilename", file);
-            foreach (string step in new[] { "SetTrackName_to_TrackSelControl", "DoAnalysisFlight", "UpdateFlightProperty",
-                "SetTrackViewParameter", "UpdateFlightAnalysisResult", "UpdateFlightAnalysisLbyD" })
-                Forms.Call(f, step);
-            return f;
+            return Open(WriteIgc(Path.Combine(Forms.TempDir(), "circles.igc"), lines));
         }
 
         static string[] Row(frmMain f, string grid, int row)
@@ -118,22 +95,8 @@ namespace Tests
         {
             using (frmMain f = OpenFlight())
             {
-                Control map = Forms.Get<SplitContainer>(f, "splitContainer2").Panel1;
-                Func<Bitmap> paint = () =>
-                {
-                    Bitmap bmp = new Bitmap(map.Width, map.Height);
-                    using (Graphics g = Graphics.FromImage(bmp))
-                        Forms.Call(f, "splitContainer2_Panel1_Paint", map, new PaintEventArgs(g, new Rectangle(0, 0, map.Width, map.Height)));
-                    return bmp;
-                };
-                Func<Bitmap, bool> hasBlack = bmp =>
-                {
-                    for (int x = 0; x < bmp.Width; x++)
-                        for (int y = 0; y < bmp.Height; y++)
-                            if (bmp.GetPixel(x, y).ToArgb() == Color.Black.ToArgb()) return true;
-                    return false;
-                };
-                Assert.False(hasBlack(paint()));
+                Func<bool> hasBlack = () => Has(Paint(f, "splitContainer2_Panel1_Paint", Map(f)), Color.Black);
+                Assert.False(hasBlack());
                 Point[] track = Forms.Get<Point[][]>(f, "s_trackpoints")[0];
                 TabControl tabs = Forms.Get<TabControl>(f, "tabControl1");
 
@@ -141,7 +104,7 @@ namespace Tests
                 DataGridView lift = Forms.Get<DataGridView>(f, "dGVFlightAnalysis");
                 lift.CurrentCell = lift.Rows[1].Cells[0];
                 Assert.Equal(track.Skip(41).Take(25), Forms.Get<Point[]>(f, "s_trackAnalysisPoints"));
-                Assert.True(hasBlack(paint()));
+                Assert.True(hasBlack());
 
                 tabs.SelectedTab = Forms.Get<TabPage>(f, "tPFliAnaLbyD");
                 DataGridView lbyd = Forms.Get<DataGridView>(f, "dGVFliAnaLbyD");

@@ -8,6 +8,7 @@ using gpsdownload::GPSData;
 using Xunit;
 using G = GarmapFileDLLWrapper.CGarmapFileDLLWrapper;
 using GDMain = gpsdownload::GPSDownload.frmMain;
+using static Tests.Flights;
 
 namespace Tests
 {
@@ -16,8 +17,6 @@ namespace Tests
     /// </summary>
     public class GPSDownloadTests
     {
-        const int T0 = 1721037600; // 2024-07-15 10:00:00 UTC
-
         /// <summary>One track as a download leaves it: segment 1 flies north (3 points), segment 2 east (2).</summary>
         static void Store()
         {
@@ -84,10 +83,7 @@ namespace Tests
             Store();
             using (GDMain f = new GDMain())
             {
-                Panel panel = Forms.Get<Panel>(f, "panel1");
-                using (Bitmap bmp = new Bitmap(panel.Width, panel.Height))
-                using (Graphics g = Graphics.FromImage(bmp))
-                    Forms.Call(f, "panel1_Paint", panel, new PaintEventArgs(g, new Rectangle(0, 0, panel.Width, panel.Height)));
+                Paint(f, "panel1_Paint", Forms.Get<Panel>(f, "panel1"));
 
                 Point[][] legs = Forms.Get<Point[][]>(f, "s_trackpoints");
                 Assert.Equal(new[] { 3, 2 }, legs.Select(l => l.Length));

@@ -9,6 +9,7 @@ using VideoTrack;
 using Xunit;
 using G = GarmapFileDLLWrapper.CGarmapFileDLLWrapper;
 using M = MapBmpManagerDLLWrapper.CMapBmpManagerDLLWrapper;
+using static Tests.Flights;
 
 namespace Tests
 {
@@ -20,12 +21,7 @@ namespace Tests
         /// <summary>10 fixes flying north-east from 35.002N 139.004E to 35.008N 139.016E.</summary>
         static string Igc(string dir)
         {
-            var lines = new List<string> { "AXXXTEST", "HFDTE150724" };
-            for (int i = 0; i < 10; i++)
-                lines.Add(string.Format("B10{0:00}{1:00}3500{2:000}N13900{3:000}EA0050000500", i / 15, i * 4 % 60, 120 + 40 * i, 240 + 80 * i));
-            string file = Path.Combine(dir, "ne.igc");
-            File.WriteAllLines(file, lines);
-            return file;
+            return WriteIgc(Path.Combine(dir, "ne.igc"), Enumerable.Range(0, 10).Select(i => B(T0 + 4 * i, 120 + 40 * i, 240 + 80 * i, 500)));
         }
 
         /// <summary>A map info file and its 200x100 image of 35.00-35.01N 139.00-139.02E: green west half, yellow east half.</summary>
@@ -45,44 +41,14 @@ namespace Tests
             return file;
         }
 
-        /// <summary>
-        /// A frmMain set up as frmMain_Load leaves it, then a track log and a map info file opened the
-        /// way processOpenFilelist does it (Mono cannot compile that method: it calls frmVideo, which
-        /// needs WPF; see TrackTests), so its steps are called here in their order.
-        /// </summary>
-        static frmMain Open(string track, string map = null)
-        {
-            G.DeleteTrackAll_GMPF();
-            frmMain f = new frmMain();
-            Forms.Call(f, "initMultiFlightlist");
-            Forms.Get<CFlyingGlider>(f, "m_flyingGlider").setup_glider_shape();
-            if ((bool)Forms.Call(f, "LoadTrackLog", track)) Forms.Set(f, "m_TrackLogFilename", track);
-            Forms.Call(f, "SetTrackName_to_TrackSelControl");
-            foreach (string step in new[] { "DoAnalysisFlight", "UpdateFlightProperty", "SetTrackViewParameter", "SetAltGraphParameter", "UpdateTracklogList" })
-                Forms.Call(f, step);
-            if (map != null && (bool)Forms.Call(f, "LoadMap", map))
-            {
-                Forms.Set(f, "m_MapFilename", map);
-                Forms.Set(f, "m_zoomindex", 4);
-                f.setZoom(1);
-                Forms.Call(f, "Centering", 0);
-                Forms.Set(f, "fTrackPixelDataValid", false);
-            }
-            return f;
-        }
-
-        static Control Panel(frmMain f) { return Forms.Get<SplitContainer>(f, "splitContainer2").Panel1; }
-
         /// <summary>Paints the panel through the form's handler and returns the track's pixels.</summary>
         static Point[] Paint(object f, string handler, Control c, out Bitmap bmp)
         {
-            bmp = new Bitmap(c.Width, c.Height);
-            using (Graphics g = Graphics.FromImage(bmp))
-                Forms.Call(f, handler, c, new PaintEventArgs(g, new Rectangle(0, 0, c.Width, c.Height)));
+            bmp = Flights.Paint(f, handler, c);
             return Forms.Get<Point[][]>(f, "s_trackpoints").SelectMany(p => p).ToArray();
         }
 
-        static Point[] Paint(frmMain f) { Bitmap bmp; return Paint(f, "splitContainer2_Panel1_Paint", Panel(f), out bmp); }
+        static Point[] Paint(frmMain f) { Bitmap bmp; return Paint(f, "splitContainer2_Panel1_Paint", Map(f), out bmp); }
 
         /// <summary>The track touches two opposite edges of the panel and is centred between the other two.</summary>
         static void AssertFitted(Point[] pts, Size size)
@@ -115,12 +81,12 @@ namespace Tests
             using (frmMain f = Open(Igc(Forms.TempDir())))
             {
                 Bitmap bmp;
-                AssertFitted(Paint(f, "splitContainer2_Panel1_Paint", Panel(f), out bmp), Panel(f).Size);
+                AssertFitted(Paint(f, "splitContainer2_Panel1_Paint", Map(f), out bmp), Map(f).Size);
                 Assert.True(Near(bmp, new Point(bmp.Width / 2, bmp.Height / 2), Color.Red));
                 Forms.Get<SplitContainer>(f, "splitContainer2").SplitterDistance = 200;
                 Forms.Call(f, "fitToolStripMenuItem_Click", f, EventArgs.Empty);
-                Assert.Equal(200, Panel(f).Width);
-                AssertFitted(Paint(f), Panel(f).Size);
+                Assert.Equal(200, Map(f).Width);
+                AssertFitted(Paint(f), Map(f).Size);
             }
         }
 
@@ -158,8 +124,8 @@ namespace Tests
                 log.CurrentCell = log.Rows[7].Cells[0];
                 Forms.Call(f, "centeringToolStripMenuItem_Click", f, EventArgs.Empty);
                 Point p = Paint(f)[7];
-                Assert.InRange(p.X, Panel(f).Width / 2 - 1, Panel(f).Width / 2);
-                Assert.InRange(p.Y, Panel(f).Height / 2 - 1, Panel(f).Height / 2);
+                Assert.InRange(p.X, Map(f).Width / 2 - 1, Map(f).Width / 2);
+                Assert.InRange(p.Y, Map(f).Height / 2 - 1, Map(f).Height / 2);
             }
         }
 
@@ -188,8 +154,8 @@ namespace Tests
                 {
                     Assert.True(M.IsMapLoaded_MapBmpMgr());
                     Bitmap bmp;
-                    Point[] pts = Paint(f, "splitContainer2_Panel1_Paint", Panel(f), out bmp);
-                    Assert.InRange(pts[0].X, Panel(f).Width / 2 - 1, Panel(f).Width / 2); // Centering(0) after the load
+                    Point[] pts = Paint(f, "splitContainer2_Panel1_Paint", Map(f), out bmp);
+                    Assert.InRange(pts[0].X, Map(f).Width / 2 - 1, Map(f).Width / 2); // Centering(0) after the load
                     Assert.InRange(pts[9].X - pts[0].X, 119, 121); // 0.012 deg at the image's 10000 px per degree
                     Assert.True(Near(bmp, pts[4], Color.Red));
                     var at = new Func<double, double, int>((lat, lon) =>

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using VideoTrack;
 using Xunit;
 using G = GarmapFileDLLWrapper.CGarmapFileDLLWrapper;
+using static Tests.Flights;
 
 namespace Tests
 {
@@ -14,31 +15,19 @@ namespace Tests
     /// </summary>
     public class TrackTests
     {
-        const int T0 = 1721037600; // 2024-07-15 10:00:00 UTC
-
-        /// <summary>IGC B record; lat/lon in thousandths of a minute north and east of 35N 139E.</summary>
-        static string B(int t, int dlat, int dlon, int alt)
-        {
-            int s = t % 86400, lat = 35 * 60000 + dlat, lon = 139 * 60000 + dlon;
-            return string.Format("B{0:00}{1:00}{2:00}{3:00}{4:00000}N{5:000}{6:00000}EA{7:00000}{7:00000}",
-                s / 3600, s / 60 % 60, s % 60, lat / 60000, lat % 60000, lon / 60000, lon % 60000, alt);
-        }
-
         /// <summary>
         /// 20 fixes 4 s apart: 3 legs on the ground, 12 legs flying north 0.020' (37.07 m, 33.4 km/h)
         /// and 2 m up per fix, 4 legs on the ground. Takeoff is fix 3, landing fix 15.
         /// </summary>
         static string Igc(string dir)
         {
-            var lines = new List<string> { "AXXXTEST", "HFDTE150724" };
+            var records = new List<string>();
             for (int i = 0; i < 20; i++)
             {
                 int k = Math.Max(0, Math.Min(i - 3, 12));
-                lines.Add(B(T0 + 4 * i, 20 * k, 0, 500 + 2 * k));
+                records.Add(B(T0 + 4 * i, 20 * k, 0, 500 + 2 * k));
             }
-            string file = Path.Combine(dir, "flight.igc");
-            File.WriteAllLines(file, lines);
-            return file;
+            return WriteIgc(Path.Combine(dir, "flight.igc"), records);
         }
 
         /// <summary>gm2 with two tracks: the first flies beside Igc's flight, the second flies east from 35N 139.01E.</summary>
@@ -52,55 +41,6 @@ namespace Tests
             string file = Path.Combine(dir, "two.gm2");
             File.WriteAllLines(file, lines);
             return file;
-        }
-
-        /// <summary>
-        /// A frmMain set up as frmMain_Load leaves it, then a track log opened the way
-        /// processOpenFilelist does it. Mono cannot compile processOpenFilelist or SendTakeoffTime
-        /// (they call frmVideo, which needs WPF), so their steps are called here in their order.
-        /// </summary>
-        static frmMain Open(string file)
-        {
-            G.DeleteTrackAll_GMPF(); // the store of a fresh start
-            frmMain f = new frmMain();
-            Forms.Call(f, "initMultiFlightlist");
-            Forms.Get<CFlyingGlider>(f, "m_flyingGlider").setup_glider_shape();
-            if ((bool)Forms.Call(f, "LoadTrackLog", file)) Forms.Set(f, "m_TrackLogFilename", file);
-            Forms.Call(f, "SetTrackName_to_TrackSelControl");
-            ProcessNewTrackData(f);
-            Forms.Call(f, "UpdateFlightAnalysisResult");
-            Forms.Call(f, "UpdateFlightAnalysisLbyD");
-            Forms.Call(f, "addMuliFlightlistData", 0.0, 0.0, 0.0, 0.0);
-            return f;
-        }
-
-        /// <summary>ProcessNewTrackData's steps before SendTakeoffTime.</summary>
-        static void ProcessNewTrackData(frmMain f)
-        {
-            Forms.Set(f, "s_trackpoints", null);
-            Forms.Set(f, "fTrackPixelDataValid", false);
-            Forms.Set(f, "s_altgrath", null);
-            Forms.Set(f, "fAltPixelDataValid", false);
-            foreach (string step in new[] { "DoAnalysisFlight", "UpdateFlightProperty", "SetTrackViewParameter", "SetAltGraphParameter", "UpdateTracklogList" })
-                Forms.Call(f, step);
-        }
-
-        static Bitmap Paint(frmMain f, string handler, Control c)
-        {
-            Bitmap bmp = new Bitmap(c.Width, c.Height);
-            using (Graphics g = Graphics.FromImage(bmp))
-                Forms.Call(f, handler, c, new PaintEventArgs(g, new Rectangle(0, 0, c.Width, c.Height)));
-            return bmp;
-        }
-
-        static Control Map(frmMain f) { return Forms.Get<SplitContainer>(f, "splitContainer2").Panel1; }
-
-        static bool Has(Bitmap bmp, Color c)
-        {
-            for (int x = 0; x < bmp.Width; x++)
-                for (int y = 0; y < bmp.Height; y++)
-                    if (bmp.GetPixel(x, y).ToArgb() == c.ToArgb()) return true;
-            return false;
         }
 
         static string Local(int t) { return TimeZone.CurrentTimeZone.ToLocalTime(UnixTime.FromUnixTime(t)).ToLongTimeString(); }
