@@ -68,6 +68,15 @@ namespace Tests
             return false;
         }
 
+        /// <summary>A region fitted to a draw size shown from its origin, as frmMain's SetTrackViewParameter sets it.</summary>
+        static void Fit(double north, double west, double south, double east, int width, int height)
+        {
+            M.SetGeoCoordViewRegion_MapBmpMgr(north, west, south, east);
+            M.SetDrawSizeViewRegion_MapBmpMgr(width, height);
+            M.setDispOrigin_MapBmpMgr(0, 0);
+            M.FitViewRegion_MapBmpMgr();
+        }
+
         static double[] Center()
         {
             double lat = 0, lon = 0;
@@ -193,10 +202,7 @@ namespace Tests
         [Fact]
         public void CenteringAndGetCenterRoundTripAndAShiftMovesPointsWithTheDrag()
         {
-            M.SetGeoCoordViewRegion_MapBmpMgr(46.01, 7.0, 46.0, 7.02);
-            M.SetDrawSizeViewRegion_MapBmpMgr(300, 200);
-            M.setDispOrigin_MapBmpMgr(0, 0);
-            M.FitViewRegion_MapBmpMgr();
+            Fit(46.01, 7.0, 46.0, 7.02, 300, 200);
             M.centering_MapBmpMgr(46.003, 7.017);
             Assert.Equal(new[] { 46.003, 7.017 }, Center().Select(v => Math.Round(v, 9)));
             double x = 0, y = 0, x2 = 0, y2 = 0;
@@ -210,10 +216,7 @@ namespace Tests
         [Fact]
         public void FitGivesTheSameGroundDistancePerPixelAcrossAndDown()
         {
-            M.SetGeoCoordViewRegion_MapBmpMgr(60.01, 10.0, 60.0, 10.01);
-            M.SetDrawSizeViewRegion_MapBmpMgr(400, 400);
-            M.setDispOrigin_MapBmpMgr(0, 0);
-            M.FitViewRegion_MapBmpMgr();
+            Fit(60.01, 10.0, 60.0, 10.01, 400, 400);
             double x0 = 0, y0 = 0, x1 = 0, y1 = 0;
             M.Geocoord2Pixel_MapBmpMgr(60.01, 10.0, ref x0, ref y0);
             M.Geocoord2Pixel_MapBmpMgr(60.0, 10.01, ref x1, ref y1);
@@ -225,10 +228,7 @@ namespace Tests
         [Fact]
         public void AnEmptyRegionGivesAFiniteView()
         {
-            M.SetGeoCoordViewRegion_MapBmpMgr(0, 0, 0, 0);
-            M.SetDrawSizeViewRegion_MapBmpMgr(0, 0);
-            M.setDispOrigin_MapBmpMgr(0, 0);
-            M.FitViewRegion_MapBmpMgr();
+            Fit(0, 0, 0, 0, 0, 0);
             M.setZoom_MapBmpMgr(2);
             double x = 0, y = 0;
             M.Geocoord2Pixel_MapBmpMgr(0.001, 0.001, ref x, ref y);
