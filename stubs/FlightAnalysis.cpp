@@ -8,8 +8,9 @@
 // - A fix turns right (+1) or left (-1) when min <= |turn| <= max (SetCenteringThresholdFlightData,
 //   2 and 45 degrees until it is called), else it is straight.
 // - A circling period (a climb) is a run of consecutive fixes turning the same way whose turns add
-//   up to at least 360 degrees; it spans from its first turning fix to the fix after its last
-//   (the end of the last turned leg). Centering status is +1/-1 on the fixes of a circling period,
+//   up to at least 360 degrees; one straight fix between two fixes turning the same way does not
+//   end the run, and its turn counts toward the sum. It spans from its first turning fix to the
+//   fix after its last (the end of the last turned leg). Centering status is +1/-1 on the fixes of a circling period,
 //   0 elsewhere. Climb rate = height change / time from the period's first to last fix (m/s).
 // - Glides are the stretches before, between and after the climbs: from the end fix of one climb
 //   (or fix 0) to the start fix of the next (or the last fix). Distance is along the fixes (m),
@@ -37,6 +38,8 @@ double pathLength(int from, int to)
     for (int i = from; i < to; i++) d += geo::distance(g_fixes[i], g_fixes[i + 1]);
     return d;
 }
+
+int sign(double v) { return (0 < v) - (v < 0); }
 
 bool valid(const std::vector<Range> &v, int no) { return 0 <= no && no < (int)v.size(); }
 }
@@ -71,25 +74,26 @@ void DoAnalysisFlightData()
     g_climbs.clear();
     g_glides.clear();
 
-    std::vector<double> turn(n, 0.0);
+    std::vector<double> turn(n, 0.0), raw(n, 0.0);
     double prev = 0.0;
     for (int i = 0; i + 1 < n; i++)
     {
         double h = (0.0 < geo::distance(g_fixes[i], g_fixes[i + 1])) ? geo::bearing(g_fixes[i], g_fixes[i + 1]) : prev;
         if (0 < i)
         {
-            double t = std::fmod(h - prev + 540.0, 360.0) - 180.0;
-            if (g_min <= std::fabs(t) && std::fabs(t) <= g_max) turn[i] = t;
+            raw[i] = std::fmod(h - prev + 540.0, 360.0) - 180.0;
+            if (g_min <= std::fabs(raw[i]) && std::fabs(raw[i]) <= g_max) turn[i] = raw[i];
         }
         prev = h;
     }
 
     for (int i = 0; i < n;)
     {
-        int dir = (0 < turn[i]) - (turn[i] < 0);
+        int dir = sign(turn[i]);
         int j = i;
         double sum = 0.0;
-        while (j < n && 0 != dir && (0 < turn[j]) - (turn[j] < 0) == dir) sum += std::fabs(turn[j++]);
+        while (j < n && 0 != dir && (sign(turn[j]) == dir || (0 == turn[j] && j + 1 < n && sign(turn[j + 1]) == dir)))
+            sum += dir * raw[j++];
         if (360.0 <= sum)
         {
             Range r = { i, j };

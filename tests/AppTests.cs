@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using VideoTrack;
 using Xunit;
@@ -10,15 +11,17 @@ namespace Tests
         [Fact]
         public void OptionDialogKeepsItsThreeFoldersAcrossSaveAndLoad()
         {
+            string name = "options-" + Guid.NewGuid().ToString("N") + ".xml"; // not the user's options.xml
             frmOptions options = new frmOptions();
             Forms.Get<TextBox>(options, "tBMapFolder").Text = "/maps";
             Forms.Get<TextBox>(options, "tBLogFolder").Text = "/logs";
             Forms.Get<TextBox>(options, "tBVideoFolder").Text = "/videos";
             Forms.Call(options, "btnOk_Click", options, EventArgs.Empty);
-            options.save(options.OptionFilename);
+            options.save(name);
 
             frmOptions loaded = new frmOptions();
-            loaded.load(loaded.OptionFilename);
+            loaded.load(name);
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Fukuro", "VideoTrack", name));
             Assert.Equal("/maps", loaded.MapFolderPath);
             Assert.Equal("/logs", loaded.TracklogFolderPath);
             Assert.Equal("/videos", loaded.VideoFolderPath);

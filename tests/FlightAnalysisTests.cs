@@ -19,6 +19,29 @@ namespace Tests
     public class FlightAnalysisTests
     {
         /// <summary>
+        /// An IGC flight from 35N 139E at 1000 m, heading north. After the first fix each part is
+        /// {fixes, turn a fix (deg), leg (1/1000 minute of latitude), climb a fix (m)}.
+        /// </summary>
+        static frmMain OpenFlight(string name, int seconds, params double[][] parts)
+        {
+            var lines = new List<string>();
+            double y = 0, x = 0, h = 0;
+            int alt = 1000, t = T0;
+            Action fix = () => { lines.Add(B(t, (int)Math.Round(y), (int)Math.Round(x), alt)); t += seconds; };
+            fix();
+            foreach (double[] p in parts)
+                for (int i = 0; i < p[0]; i++)
+                {
+                    h += p[1];
+                    y += p[2] * Math.Cos(h * Math.PI / 180);
+                    x += p[2] * Math.Sin(h * Math.PI / 180) / Math.Cos(35 * Math.PI / 180);
+                    alt += (int)p[3];
+                    fix();
+                }
+            return Open(WriteIgc(Path.Combine(Forms.TempDir(), name), lines));
+        }
+
+        /// <summary>
         /// Fixes 4 s apart, legs of 0.018' (33.36 m, 30.0 km/h). Track dno 0-1 on the ground
         /// (analysis starts at dno 1), 8 legs north losing 3 m each, two circles right (24 turns of
         /// 30 deg, dno 9-33) gaining 4 m a fix, 8 legs north losing 3 m, two circles left (dno
@@ -26,25 +49,8 @@ namespace Tests
         /// </summary>
         static frmMain OpenFlight()
         {
-            var lines = new List<string>();
-            double y = 0, x = 0, h = 0;
-            int alt = 1000, t = T0;
-            Action fix = () => { lines.Add(B(t, (int)Math.Round(y), (int)Math.Round(x), alt)); t += 4; };
-            Action<int, double, int> legs = (n, turn, climb) =>
-            {
-                for (int i = 0; i < n; i++)
-                {
-                    h += turn;
-                    y += 18 * Math.Cos(h * Math.PI / 180);
-                    x += 18 * Math.Sin(h * Math.PI / 180) / Math.Cos(35 * Math.PI / 180);
-                    alt += climb;
-                    fix();
-                }
-            };
-            fix(); fix();
-            legs(8, 0, -3); legs(24, 30, 4); legs(8, 0, -3); legs(24, -30, 2); legs(8, 0, 0);
-            fix(); fix();
-            return Open(WriteIgc(Path.Combine(Forms.TempDir(), "circles.igc"), lines));
+            return OpenFlight("circles.igc", 4, new double[] { 1, 0, 0, 0 }, new double[] { 8, 0, 18, -3 }, new double[] { 24, 30, 18, 4 },
+                new double[] { 8, 0, 18, -3 }, new double[] { 24, -30, 18, 2 }, new double[] { 8, 0, 18, 0 }, new double[] { 2, 0, 0, 0 });
         }
 
         static string[] Row(frmMain f, string grid, int row)
@@ -61,6 +67,21 @@ namespace Tests
                 Assert.Equal(2, Forms.Get<DataGridView>(f, "dGVFlightAnalysis").RowCount);
                 Assert.Equal(new[] { "976", "1072", "96", "96.0", "R", "1.0" }, Row(f, "dGVFlightAnalysis", 0));
                 Assert.Equal(new[] { "1048", "1096", "48", "96.0", "L", "0.5" }, Row(f, "dGVFlightAnalysis", 1));
+            }
+        }
+
+        [Fact]
+        public void CirclesOfTightTurnsAtIgcResolutionAreFoundThoughSomeFixesRoundToStraight()
+        {
+            // Fixes 2 s apart: a glide east at 10 m/s, three circles right of 15 deg and 12 m a fix
+            // climbing 2 m/s, a glide, two circles left climbing 1 m/s, a glide.
+            const double m = 60000 / 111195.0; // 1/1000 minute of latitude a metre
+            using (frmMain f = OpenFlight("tight.igc", 2, new double[] { 1, 90, 20 * m, -2 }, new double[] { 39, 0, 20 * m, -2 },
+                new double[] { 72, 15, 12 * m, 4 }, new double[] { 40, 0, 20 * m, -2 }, new double[] { 48, -15, 12 * m, 2 }, new double[] { 30, 0, 20 * m, -2 }))
+            {
+                Assert.Equal(2, Forms.Get<DataGridView>(f, "dGVFlightAnalysis").RowCount);
+                Assert.Equal(new[] { "920", "1208", "288", "144.0", "R", "2.0" }, Row(f, "dGVFlightAnalysis", 0));
+                Assert.Equal(new[] { "1128", "1224", "96", "96.0", "L", "1.0" }, Row(f, "dGVFlightAnalysis", 1));
             }
         }
 
