@@ -10,8 +10,9 @@
 // - A circling period (a climb) is a run of consecutive fixes turning the same way whose turns add
 //   up to at least 360 degrees; one straight fix between two fixes turning the same way does not
 //   end the run, and its turn counts toward the sum. It spans from its first turning fix to the
-//   fix after its last (the end of the last turned leg). Centering status is +1/-1 on the fixes of a circling period,
-//   0 elsewhere. Climb rate = height change / time from the period's first to last fix (m/s).
+//   fix after its last (the end of the last turned leg). Centering status is +1/-1 on the fixes
+//   of a circling period, 0 elsewhere. Climb rate = height change / time from the period's first
+//   to last fix (m/s).
 // - Glides are the stretches before, between and after the climbs: from the end fix of one climb
 //   (or fix 0) to the start fix of the next (or the last fix). Distance is along the fixes (m),
 //   speed = distance / time (km/h), L/D = distance / (start - end altitude), 0 if no height lost
