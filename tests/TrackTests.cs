@@ -153,13 +153,32 @@ namespace Tests
                 Assert.Equal(2, combo.Items.Count);
                 Assert.Equal("second", combo.Items[1]);
                 Assert.Equal(5, log.RowCount);
-                // cBSelTrackNo_SelectedIndexChanged's steps, under its flag (it calls ProcessNewTrackData)
-                Forms.Set(f, "m_fIgnoreEvent", true);
-                combo.SelectedIndex = 1;
-                Forms.Set(f, "m_currentTrackNo", combo.SelectedIndex);
-                ProcessNewTrackData(f);
+                SelectSecondTrack(f);
                 Assert.Equal(8, log.RowCount);
                 Assert.Equal("700", log.Rows[7].Cells[1].Value);
+            }
+        }
+
+        /// <summary>cBSelTrackNo_SelectedIndexChanged's steps, under its flag (it calls ProcessNewTrackData).</summary>
+        static void SelectSecondTrack(frmMain f)
+        {
+            Forms.Set(f, "m_fIgnoreEvent", true);
+            ComboBox combo = Forms.Get<ComboBox>(f, "cBSelTrackNo");
+            combo.SelectedIndex = 1;
+            Forms.Set(f, "m_currentTrackNo", combo.SelectedIndex);
+            ProcessNewTrackData(f);
+        }
+
+        [Fact]
+        public void AddingAOneTrackFileWhileTheSecondTrackIsShownAddsNoComparisonFlight()
+        {
+            string dir = Forms.TempDir();
+            using (frmMain f = Open(Gm2(dir)))
+            {
+                SelectSecondTrack(f);
+                Forms.Call(f, "addTrackLog", (object)new[] { Igc(dir) });
+                Assert.Empty(Forms.Get<System.Collections.IEnumerable>(f, "s_addtracks"));
+                Assert.Equal(1, Forms.Get<DataGridView>(f, "dGVMultiFlight").RowCount);
             }
         }
 

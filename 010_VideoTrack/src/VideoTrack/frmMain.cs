@@ -2143,9 +2143,7 @@ namespace VideoTrack
             try
             {
                 int ix, iy;
-                // The test is greater than 0, so an old mark at data number 0 is not invalidated
-                // before the move.
-                if (0 < s_addtrackinfo[atn].lastplotdno)
+                if (0 <= s_addtrackinfo[atn].lastplotdno)
                 {
                     ix = s_addtrackplots[atn][s_addtrackinfo[atn].lastplotdno].X;
                     iy = s_addtrackplots[atn][s_addtrackinfo[atn].lastplotdno].Y;
@@ -2967,9 +2965,9 @@ namespace VideoTrack
                         LoadTrackLog(filename);
 
 
-                        if (0 < CGarmapFileDLLWrapper.GetTrackCount_GMPF())
+                        if (m_currentTrackNo < CGarmapFileDLLWrapper.GetTrackCount_GMPF())
                         {
-                            // Only files that yielded at least one track get an entry in the four
+                            // Only files that hold the selected track number get an entry in the four
                             // added-track lists and a list row, keeping them index-aligned.
                             buildAddTrackLogData();
                             addMuliFlightlistData(0, 0, 0, 0);

@@ -288,8 +288,9 @@ namespace VideoTrack
 
                 if (DialogResult.OK == result)
                 {
-                    // Only the target is stored here; m_altcal is calculated later at the first
-                    // second, so the value sent below is still the old one.
+                    // The typed value is sent below; the site altitude is stored as the target so
+                    // the automatic calibration at the first second does not overwrite it.
+                    m_altcal = m_frmAltCal.getAltCalVal();
                     double altitude = m_frmAltCal.requestTakeoffAltitude(m_takeoffLatitude, m_takeoffLongtude);
                     m_target_altitude_value = altitude;
                 }
@@ -378,9 +379,9 @@ namespace VideoTrack
                     return;
                 }
 
-                // The new file time is takeoff time plus the main offset, so reopening reproduces
-                // the same sync; the sub offset is not included.
-                DateTime updatedTime = m_takeoffTime.AddSeconds(m_dtcal_main);
+                // The new file time is the track time at video position 0 (takeoff time plus both
+                // offsets), so reopening reproduces the same sync.
+                DateTime updatedTime = m_takeoffTime.AddSeconds(m_dtcal_main + m_dtcal_sub);
 
                 // Playback is stopped and the media closed before the timestamps are written, then
                 // the thread waits a second so the player can let go of the file.
