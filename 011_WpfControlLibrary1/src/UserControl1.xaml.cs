@@ -20,7 +20,7 @@ namespace WpfControlLibrary1
 
         public void setMediaSource(String filename)
         {
-            mediaElement1.Source = new System.Uri(filename, UriKind.Relative);
+            mediaElement1.Source = new System.Uri(filename, UriKind.RelativeOrAbsolute);
         }
         public void closeMedia()
         {
