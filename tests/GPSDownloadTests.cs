@@ -66,6 +66,24 @@ namespace Tests
         }
 
         [Fact]
+        public void TheTrackClassesKeepEveryTracksNameSegmentsAndPoints()
+        {
+            object track = Activator.CreateInstance(typeof(CGPSData).Assembly.GetType("GPSData.GpsDataClass_Track"));
+            Forms.Call(track, "setTrackCount", 2);
+            Forms.Call(track, "setName", 1, "second");
+            Forms.Call(track, "setSegmentCount", 1, 1);
+            Forms.Call(track, "setSegmentInfo", 1, 0, 0, 1);
+            Forms.Call(track, "setDataCount", 1, 2);
+            Assert.True((bool)Forms.Call(track, "setTrackData", 1, 1, 35.5, 139.25, 600.0, 50535));
+            object[] point = { 1, 1, 0.0, 0.0, 0.0, 0 };
+            Assert.True((bool)Forms.Call(track, "getTrackData", point));
+            Assert.Equal(new object[] { 35.5, 139.25, 600.0, 50535 }, point.Skip(2));
+            Assert.Equal("second", Forms.Call(track, "getName", 1));
+            Assert.Equal(2, Forms.Call(track, "getSegmentDataCount", 1, 0));
+            Assert.Equal(0, Forms.Call(track, "getDataCount", 0));
+        }
+
+        [Fact]
         public void ReceivingEventsMoveTheProgressBar()
         {
             GPSDataMgr mgr = new GPSDataMgr();

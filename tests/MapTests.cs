@@ -196,6 +196,10 @@ namespace Tests
                 Bitmap bmp;
                 AssertFitted(Paint(f, "panel1_Paint", panel, out bmp), panel.Size);
                 Assert.True(Near(bmp, new Point(bmp.Width / 2, bmp.Height / 2), Color.Red));
+                int height = panel.Height;
+                f.ClientSize = new Size(f.ClientSize.Width, f.ClientSize.Height / 2); // the docked panel gets lower
+                Assert.True(panel.Height < height);
+                AssertFitted(Paint(f, "panel1_Paint", panel, out bmp), panel.Size);
             }
         }
 

@@ -28,10 +28,10 @@ namespace GPSData
         public int[] spare = new int[2];	/* padding for next data */
 
         /// <summary>
-        /// The constructor is private, so no outside code can create entries for the header's
-        /// trackData array.
+        /// The constructor is internal, so only this assembly (the header's setDataCount) creates
+        /// entries for the header's trackData array.
         /// </summary>
-        private GpsDataClass_TrackData() { Latitude = Longitude = Altitude = 0.0; time_utc = Direction = SegmentNo = 0; Distance = 0.0; spare[0] = spare[1] = 0; }
+        internal GpsDataClass_TrackData() { Latitude = Longitude = Altitude = 0.0; time_utc = Direction = SegmentNo = 0; Distance = 0.0; spare[0] = spare[1] = 0; }
         public void setLatitude(double dd) { Latitude = dd; }
         public double getLatitude() { return Latitude; }
         public void setLongitude(double dd) { Longitude = dd; }
@@ -59,7 +59,7 @@ namespace GPSData
         int[][] segInfo;		    /* from-to info for each segment */
         GpsDataClass_TrackData[] trackData;		    /* data array for each track.  type is "T_GPSDataForTrack" _TrackData構造体 */
 
-        private GpsDataClass_TrackHeader() { name =""; DataCount = SegmentCount = 0; segInfo = null; trackData = null; }
+        internal GpsDataClass_TrackHeader() { name =""; DataCount = SegmentCount = 0; segInfo = null; trackData = null; }
         public void setName(string ss) { this.name = ss; }
         public string getName() { return this.name; }
         public void setSegmentCount(int ii) {
@@ -87,10 +87,11 @@ namespace GPSData
             return segInfo[sgno][1] - segInfo[sgno][0] + 1;
         }
         /// <summary>
-        /// Allocates a new array of null slots and throws away any earlier points. Until each slot
-        /// holds an object, setTrackData and getTrackData throw for indexes inside the range.
+        /// Allocates a new array of zeroed points and throws away any earlier points.
         /// </summary>
-        public void setDataCount(int ii) { DataCount = ii; trackData = new GpsDataClass_TrackData[ii]; }
+        public void setDataCount(int ii) { DataCount = ii; trackData = new GpsDataClass_TrackData[ii];
+            for (int ff = 0; ff < ii; ff++) trackData[ff] = new GpsDataClass_TrackData();
+        }
         public int getDataCount() { return DataCount; }
         public bool setTrackData(int dno, double lat, double lon, double alt, int utc) {
             // Returns false, without throwing, when dno is outside 0 to DataCount-1.
@@ -132,9 +133,9 @@ namespace GPSData
         public int getTZoffset() { return this.tz_offset; }
         public void setTrackCount(int ii) { 
             this.track_count = ii;
-            // The header slots start out null, so the per-track methods below throw until a header
-            // is placed in them.
+            // Every track starts with an empty header, ready for the per-track methods below.
             m_trackheader = new GpsDataClass_TrackHeader[ii];
+            for (int ff = 0; ff < ii; ff++) m_trackheader[ff] = new GpsDataClass_TrackHeader();
         }
         public int getTrackCount() { return this.track_count; }
         /// <summary>

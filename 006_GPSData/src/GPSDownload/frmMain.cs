@@ -189,7 +189,8 @@ namespace GPSDownload
                     // Each leg gets its own path, so there is no line joining the end of one leg
                     // to the start of the next.
                     graphpath[iLeg].AddLines(s_trackpoints[iLeg]);
-                    e.Graphics.DrawPath(new Pen(Color.FromArgb(255, 255, 0, 0), 2), graphpath[iLeg]);
+                    using (Pen pen = new Pen(Color.FromArgb(255, 255, 0, 0), 2)) e.Graphics.DrawPath(pen, graphpath[iLeg]);
+                    graphpath[iLeg].Dispose();
 
                 }
 
