@@ -213,10 +213,29 @@ namespace Tests
         }
 
         [Fact]
+        public void TheAltCalDialogSavesItsSitesAndSwitchWhenItCloses()
+        {
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Forms.TempDir()); // not the user's areainfo.xml
+            try
+            {
+                using (frmAltCal altcal = NewAltCal())
+                {
+                    altcal.AutoAltCalEnabled = false;
+                    altcal.Shown += delegate { Forms.Call(altcal, "btnSet_Click", altcal, EventArgs.Empty); };
+                    Assert.Equal(DialogResult.OK, altcal.ShowDialog()); // as frmVideo's Alt Cal shows it
+                }
+                using (frmAltCal loaded = new frmAltCal())
+                    Assert.False(loaded.AutoAltCalEnabled);
+            }
+            finally { Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config); }
+        }
+
+        [Fact]
         public void SavedSitesAndSwitchLoadBackInPlaceOfTheBuiltInList()
         {
             string name = "areainfo-" + Guid.NewGuid().ToString("N") + ".xml";
-            // Disposed forms are not finalized, so the edited list never reaches areainfo.xml.
+            // Forms that are never shown never close, so the edited list never reaches areainfo.xml.
             using (frmAltCal saved = NewAltCal())
             using (frmAltCal loaded = NewAltCal())
             {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using VideoTrack;
 using Xunit;
@@ -196,6 +197,29 @@ namespace Tests
                 Assert.True(Has(map, Color.Red) && Has(map, Color.Blue));
                 Assert.True(Has(Paint(f, "tPAlt_Paint", Forms.Get<TabPage>(f, "tPAlt")), Color.Blue));
             }
+        }
+
+        [Fact]
+        public void EightComparisonFlightsPlayWithTheSevenColoursAndNoErrorBox()
+        {
+            string dir = Forms.TempDir();
+            using (frmMain f = Open(Igc(dir)))
+            {
+                Forms.Call(f, "addTrackLog", (object)Enumerable.Repeat(Gm2(dir), 8).ToArray());
+                Paint(f, "splitContainer2_Panel1_Paint", Map(f)); // the map is drawn before the video plays
+                double alt = 0, vel = 0, direction = 0;
+                f.requestTrackData(UnixTime.FromUnixTime(T0 + 32), ref alt, ref vel, ref direction); // the video's tick
+                DataGridView multi = Forms.Get<DataGridView>(f, "dGVMultiFlight");
+                Assert.Equal(9, multi.RowCount);
+                Assert.Equal(new[] { Color.Cyan, Color.Empty }, new[] { multi.Rows[7].DefaultCellStyle.ForeColor, multi.Rows[8].DefaultCellStyle.ForeColor });
+                Assert.True(Has(Paint(f, "splitContainer2_Panel1_Paint", Map(f)), Color.Cyan));
+            }
+        }
+
+        [Fact]
+        public void ADmsTextReadsBackAsItsAngleWithItsSign()
+        {
+            Assert.Equal(-0.5, new CAngleUnit(new CAngleUnit(-0.5).toDMS()).toDegree(), 6);
         }
 
         /// <summary>Track 0: segment 1 flies 0.001 deg north then 0.001 deg east per 10 s; segment 2 stays put.</summary>

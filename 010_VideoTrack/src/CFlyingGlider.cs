@@ -119,7 +119,8 @@ public class CFlyingGlider
         path.AddLines(points);
 
         // Draw the glider outline.
-        e.Graphics.DrawPath(new Pen(color), path);
+        using (Pen pen = new Pen(color)) e.Graphics.DrawPath(pen, path);
+        path.Dispose();
     }
 
     /// <summary>

@@ -78,9 +78,9 @@ public class CAngleUnit
             }
 
             val = double.Parse(strbuf[0]);
-            // Minutes and seconds take the sign of degrees: "-35 30 0" gives -35.5. "-0 30" gives
-            // 0.5, because -0 is not below 0.
-            if (0 > val)
+            // Minutes and seconds take the sign of degrees: "-35 30 0" gives -35.5, and "-0 30"
+            // gives -0.5 (toDMS writes angles between -1 and 0 so).
+            if (0 > val || strbuf[0].StartsWith("-"))
             {
                 val -= (double.Parse(strbuf[1]) / 60 + double.Parse(strbuf[2]) / 60 / 60);
             }

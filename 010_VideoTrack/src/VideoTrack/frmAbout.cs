@@ -41,9 +41,9 @@ namespace VideoTrack
                 String modulePath = getModulePath(moduleName);
                 String version = "";
 
-                // An empty path means getModulePath found nothing or failed, so version lookup is
-                // skipped.
-                if ("" != modulePath)
+                // An empty path means getModulePath found nothing or failed, and the PATH fallback
+                // may name a missing file; in both cases version lookup is skipped.
+                if ("" != modulePath && System.IO.File.Exists(modulePath))
                 {
                     FileVersionInfo fileInfo = FileVersionInfo.GetVersionInfo(modulePath);
                     version = fileInfo.FileVersion;

@@ -23,12 +23,12 @@ namespace VideoTrack
         }
 
         /// <summary>
-        /// Saving from the finalizer runs at collection time, not when the dialog closes, so edits
-        /// may reach disk late.
+        /// Saves each time the dialog closes (Set, Clear or Close), on the UI thread.
         /// </summary>
-        ~frmAltCal()
+        protected override void OnFormClosed(FormClosedEventArgs e)
         {
             save("areainfo.xml");
+            base.OnFormClosed(e);
         }
 
         /*
@@ -125,15 +125,17 @@ namespace VideoTrack
                 // CreateDirectory does nothing if the folder already exists, so a first save works
                 // without a prior load.
                 DirectoryInfo di = Directory.CreateDirectory(@path);
-                FileStream fs = new FileStream(@path + @filename, FileMode.Create);
-                serializer.Serialize(fs, m_aim);
-                fs.Close();
+                using (FileStream fs = new FileStream(@path + @filename, FileMode.Create))
+                {
+                    serializer.Serialize(fs, m_aim);
+                    fs.Close();
+                }
             }
             catch (Exception dSaveX)
             {
                 MessageBox.Show(dSaveX.Message, "ERROR:save", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
-            // Returns true even after an error; failures show only in the message box.
             return true;
         }
 
@@ -148,15 +150,17 @@ namespace VideoTrack
             {
                 string path = @Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + CDefine.DATA_FOLDER;
                 XmlSerializer serializer = new XmlSerializer(typeof(CAreaInfoManipulator));
-                FileStream fs = new FileStream(@path + @filename, FileMode.Open);
-                XmlReaderSettings settings = new XmlReaderSettings();
-                // DTDs are refused and external resolution is off, so the file cannot pull in
-                // outside content while loading.
-                settings.DtdProcessing = DtdProcessing.Prohibit;
-                settings.XmlResolver = null;
-                XmlReader xr = XmlReader.Create(fs, settings);
-                m_aim = (CAreaInfoManipulator)serializer.Deserialize(xr);
-                fs.Close();
+                using (FileStream fs = new FileStream(@path + @filename, FileMode.Open))
+                {
+                    XmlReaderSettings settings = new XmlReaderSettings();
+                    // DTDs are refused and external resolution is off, so the file cannot pull in
+                    // outside content while loading.
+                    settings.DtdProcessing = DtdProcessing.Prohibit;
+                    settings.XmlResolver = null;
+                    XmlReader xr = XmlReader.Create(fs, settings);
+                    m_aim = (CAreaInfoManipulator)serializer.Deserialize(xr);
+                    fs.Close();
+                }
             }
             catch (Exception dLoadX)
             {

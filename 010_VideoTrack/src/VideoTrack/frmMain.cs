@@ -403,8 +403,9 @@ namespace VideoTrack
                 CGarmapFileDLLWrapper.DeleteWaypointAll_GMPF();
 
                 // Resets every field to its startup value so a new session starts from the same
-                // state as a fresh start.
-                m_fIgnoreEvent = false;
+                // state as a fresh start. The flag is held while the lists are cleared, so their
+                // selection events do not run on the emptied data.
+                m_fIgnoreEvent = true;
                 m_currentTrackNo = 0;
                 s_trackpoints  = null;
                 fTrackPixelDataValid = false;
@@ -449,6 +450,7 @@ namespace VideoTrack
                 cBSelTrackNo.Items.Clear();
                 lBFlightProperty.Items.Clear();
                 lBFlightData.Items.Clear();
+                m_fIgnoreEvent = false;
 
                 splitContainer2.Panel1.Invalidate();
                 tPAlt.Invalidate();
@@ -772,9 +774,8 @@ namespace VideoTrack
                 // the points of the current track are fed in.
                 CFlightAnalysisDLLWrapper.ClearFlightData();
 
-                // If no segment was airborne, sdno and edno stay -1. The loop then runs once with
-                // dno -1, which getTracklogData rejects without setting outputs.
-                for (int dno = sdno; dno <= edno; dno++)
+                // If no segment was airborne, sdno and edno stay -1 and no point is added.
+                for (int dno = sdno; 0 <= dno && dno <= edno; dno++)
                 {
                     double Latitude = 0.0;
                     double Longitude = 0.0;
@@ -1260,7 +1261,8 @@ namespace VideoTrack
                     GPath[i] = new GraphicsPath();
                     GPath[i].StartFigure();
                     GPath[i].AddLines(s_trackpoints[i]);
-                    e.Graphics.DrawPath(new Pen(Color.FromArgb(255, 255, 0, 0), 2), GPath[i]);
+                    using (Pen pen = new Pen(Color.FromArgb(255, 255, 0, 0), 2)) e.Graphics.DrawPath(pen, GPath[i]);
+                    GPath[i].Dispose();
                 }
 
 
@@ -1271,7 +1273,8 @@ namespace VideoTrack
                     GPath_AnaResult.AddLines(s_trackAnalysisPoints);
                     // The selected climb or glide is drawn 3 px black over the 2 px red track so
                     // it stands out.
-                    e.Graphics.DrawPath(new Pen(Color.FromArgb(255, 0, 0, 0), 3), GPath_AnaResult);
+                    using (Pen pen = new Pen(Color.FromArgb(255, 0, 0, 0), 3)) e.Graphics.DrawPath(pen, GPath_AnaResult);
+                    GPath_AnaResult.Dispose();
 
                 }
 
@@ -1306,7 +1309,8 @@ namespace VideoTrack
                     GPath[i] = new GraphicsPath();
                     GPath[i].StartFigure();
                     GPath[i].AddLines(s_addtrackplots[i]);
-                    e.Graphics.DrawPath(new Pen(cltbl[i], 2), GPath[i]);
+                    using (Pen pen = new Pen(cltbl[i], 2)) e.Graphics.DrawPath(pen, GPath[i]);
+                    GPath[i].Dispose();
                 }
             }
             catch (System.Exception ex)
@@ -1332,7 +1336,8 @@ namespace VideoTrack
                     GPath[i] = new GraphicsPath();
                     GPath[i].StartFigure();
                     GPath[i].AddLines(s_altgrath[i]);
-                    e.Graphics.DrawPath(new Pen(Color.FromArgb(255, 255, 0, 0), 1), GPath[i]);
+                    using (Pen pen = new Pen(Color.FromArgb(255, 255, 0, 0), 1)) e.Graphics.DrawPath(pen, GPath[i]);
+                    GPath[i].Dispose();
                 }
                 DrawAltGraph_add(e);
             }
@@ -1366,7 +1371,8 @@ namespace VideoTrack
                     GPath[i] = new GraphicsPath();
                     GPath[i].StartFigure();
                     GPath[i].AddLines(s_addaltgrhs[i]);
-                    e.Graphics.DrawPath(new Pen(cltbl[i], 1), GPath[i]);
+                    using (Pen pen = new Pen(cltbl[i], 1)) e.Graphics.DrawPath(pen, GPath[i]);
+                    GPath[i].Dispose();
                 }
             }
             catch (System.Exception ex)
@@ -1430,7 +1436,8 @@ namespace VideoTrack
         {
             try
             {
-                    int cnt = s_addtracks.Count;
+                    // As in DrawTrack_add, only added tracks that have a colour are drawn.
+                    int cnt = Math.Min(s_addtracks.Count, cltbl.Length);
                     for( int t= 0; t < cnt; t++ )
                     {
                         // lastplotdno is -1 until the video first reports a time, so added tracks
@@ -3065,11 +3072,11 @@ namespace VideoTrack
                     return 0;
                 }
                 int limit = s_addtracks[atn].Length;
+                ans = limit - 1;
                 for (int i = 0; i < limit; i++)
                 {
                     // Returns the last point at or before the given time, or 0 if the first point
-                    // is already later. If no point is later than the time, the loop never sets
-                    // ans and 0 is returned.
+                    // is already later. If no point is later than the time, the last point stays.
                     if (s_addtracks[atn][i].unixutc > unixutc)
                     {
                         ans = (0 < i) ? i - 1 : 0;
@@ -3184,9 +3191,9 @@ namespace VideoTrack
             try
             {
                 // Row 0 is red like the main track. Row i uses cltbl[i-1], the colour added track
-                // i-1 is drawn with.
+                // i-1 is drawn with; rows past the colours, like their tracks, get none.
                 dGVMultiFlight.Rows[0].DefaultCellStyle.ForeColor = Color.Red;
-                for (int i = 1; i < dGVMultiFlight.Rows.Count; i++)
+                for (int i = 1; i < dGVMultiFlight.Rows.Count && i <= cltbl.Length; i++)
                 {
                     dGVMultiFlight.Rows[i].DefaultCellStyle.ForeColor =  cltbl[i-1];
                 }
@@ -3493,20 +3500,22 @@ namespace VideoTrack
         {
             XmlSerializer serializer = new XmlSerializer(typeof(CProjectFile));
 
-            FileStream fs = new FileStream(filename, FileMode.Open);
+            CProjectFile cpf;
+            using (FileStream fs = new FileStream(filename, FileMode.Open))
+            {
+                XmlReaderSettings settings = new XmlReaderSettings();
+                // DTD processing is ignored and no resolver is set, so loading a project file never
+                // fetches external entities.
+                settings.DtdProcessing = DtdProcessing.Ignore;
+                settings.XmlResolver = null;
+                XmlReader reader = XmlReader.Create(fs, settings);
 
-            XmlReaderSettings settings = new XmlReaderSettings();
-            // DTD processing is ignored and no resolver is set, so loading a project file never
-            // fetches external entities.
-            settings.DtdProcessing = DtdProcessing.Ignore;
-            settings.XmlResolver = null;
-            XmlReader reader = XmlReader.Create(fs, settings);
-
-            CProjectFile cpf = (CProjectFile)serializer.Deserialize(reader);
+                cpf = (CProjectFile)serializer.Deserialize(reader);
 
 
-            reader.Close();
-            fs.Close();
+                reader.Close();
+                fs.Close();
+            }
 
 
             // Files are opened in the order track, map, video, because map centring and video
@@ -3603,9 +3612,14 @@ namespace VideoTrack
             cpf.frmBigDisplay_size.Y = m_frmBigDisplay.Height;
 
 
-            serializer.Serialize(fs, cpf);
-
-            fs.Close();
+            try
+            {
+                serializer.Serialize(fs, cpf);
+            }
+            finally
+            {
+                fs.Close();
+            }
  
         }
 
@@ -3623,7 +3637,14 @@ namespace VideoTrack
                 return;
             }
 
-            saveProjectFile(saveFileDialog1.FileName);
+            try
+            {
+                saveProjectFile(saveFileDialog1.FileName);
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message, "ERROR:saveProjectFileAsToolStripMenuItem3_Click", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
 

@@ -201,22 +201,23 @@ namespace VideoTrack
                 // fine.
                 Directory.CreateDirectory(xmlPath);
 
-                // FileMode.Create truncates any existing file. If Serialize throws, this stream is
-                // not closed.
-                FileStream fileStr =
-                    new FileStream(xmlPath + filename, FileMode.Create);
-                xmlSerializer.Serialize(fileStr, m_folderoption);
-                fileStr.Close();
+                // FileMode.Create truncates any existing file. The stream is closed even if
+                // Serialize throws.
+                using (FileStream fileStr =
+                    new FileStream(xmlPath + filename, FileMode.Create))
+                {
+                    xmlSerializer.Serialize(fileStr, m_folderoption);
+                    fileStr.Close();
+                }
 
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "ERROR:save",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
 
-            // Returns true even when the write failed; the failure is only reported through the
-            // message box.
             return true;
 
         }

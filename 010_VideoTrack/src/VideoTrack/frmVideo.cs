@@ -389,8 +389,8 @@ namespace VideoTrack
                 this.userControl11.closeMedia();
 
                 System.Threading.Thread.Sleep(1000);
-                // The value from m_takeoffTime is written as UTC; that is correct only if it
-                // already holds UTC.
+                // m_takeoffTime holds local time (DateTimeKind.Local), which the Utc setters
+                // convert, so CalTakeoffTime's local file times read it back unchanged.
                 File.SetCreationTimeUtc(m_VideoFilename, updatedTime);
                 File.SetLastWriteTimeUtc(m_VideoFilename, updatedTime);
 
