@@ -1,5 +1,5 @@
 // Replacement for the maker's native map library MapBmpManager.dll, which cannot be had.
-// Written from its callers (008_MapBmpManagerDLLWrapper, VideoTrack's and GPSDownload's frmMain);
+// Written from its callers (MapBmpManagerDLLWrapper, VideoTrack's and GPSDownload's frmMain);
 // only the members they call are here.
 //
 // The model: a pixel space onto which latitude and longitude map linearly, shown from an origin
