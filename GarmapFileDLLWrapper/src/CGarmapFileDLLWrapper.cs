@@ -80,7 +80,7 @@ namespace GarmapFileDLLWrapper
 		/// highest altitude, lowest altitude.
 		/// </summary>
 		[DllImport("GarmapFileDll.dll")]
-		public static extern void GetAutoScaleValue_GMPF(ref double v1, ref double v2, ref double v3, ref double v4, ref double v5, ref double v6);
+		public static extern void GetAutoScaleValue_GMPF(ref double west, ref double north, ref double east, ref double south, ref double altMax, ref double altMin);
 
 		[DllImport("GarmapFileDll.dll")]
 		public static extern int GetTrackDataPtr_by_time_GMPF(int tno, int unixtime);

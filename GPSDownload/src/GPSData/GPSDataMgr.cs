@@ -339,9 +339,9 @@ namespace GPSData
         /// Handed on in the store's order: west longitude, north latitude, east longitude, south
         /// latitude, highest altitude, lowest altitude.
         /// </summary>
-        public void gmf_getAutoScaleValue(ref double v1, ref double v2, ref double v3, ref double v4, ref double v5, ref double v6)
+        public void gmf_getAutoScaleValue(ref double west, ref double north, ref double east, ref double south, ref double altMax, ref double altMin)
         {
-            CGarmapFileDLLWrapper.GetAutoScaleValue_GMPF(ref v1, ref v2, ref v3, ref v4, ref v5, ref v6);
+            CGarmapFileDLLWrapper.GetAutoScaleValue_GMPF(ref west, ref north, ref east, ref south, ref altMax, ref altMin);
         }
 
         public bool gmf_save(string filename)

@@ -141,13 +141,12 @@ namespace GPSDownload
                 double minLat = 0.0;
                 double maxLon = 0.0;
                 double minLon = 0.0;
-                double alt = 0.0;
-                double sp = 0.0;
+                double maxAlt = 0.0;
+                double minAlt = 0.0;
 
-                g_GPSDataMgr.gmf_getAutoScaleValue(ref maxLat, ref minLat, ref maxLon, ref minLon, ref alt, ref sp);
+                g_GPSDataMgr.gmf_getAutoScaleValue(ref minLon, ref maxLat, ref maxLon, ref minLat, ref maxAlt, ref minAlt);
 
-                // The getter returns max before min, but this call takes min before max.
-                CMapBmpManagerDLLWrapper.SetGeoCoordViewRegion_MapBmpMgr(minLat, maxLat, minLon, maxLon);
+                CMapBmpManagerDLLWrapper.SetGeoCoordViewRegion_MapBmpMgr(maxLat, minLon, minLat, maxLon);
                 int width = this.panel1.Width;
                 int height = this.panel1.Height;
 

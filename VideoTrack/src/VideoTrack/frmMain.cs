@@ -945,9 +945,7 @@ namespace VideoTrack
 
                 //auto zoom factor
                 double lat_max = 0.0, lon_max = 0.0, lat_min = 0.0, lon_min = 0.0, alt_max = 0.0, alt_min = 0.0;
-                // The argument order is lat_max, lon_min, lat_min, lon_max, which does not match
-                // the declaration order above.
-                CGarmapFileDLLWrapper.GetAutoScaleValue_GMPF(ref lat_max, ref lon_min, ref lat_min, ref lon_max, ref alt_max, ref alt_min);
+                CGarmapFileDLLWrapper.GetAutoScaleValue_GMPF(ref lon_min, ref lat_max, ref lon_max, ref lat_min, ref alt_max, ref alt_min);
                 if (CMapBmpManagerDLLWrapper.IsMapLoaded_MapBmpMgr())
                 {
                     // With a map loaded the map keeps its own scale and is only recentred on the
@@ -956,7 +954,7 @@ namespace VideoTrack
                 }
                 else
                 {
-                    CMapBmpManagerDLLWrapper.SetGeoCoordViewRegion_MapBmpMgr(lon_min, lat_max, lon_max, lat_min);
+                    CMapBmpManagerDLLWrapper.SetGeoCoordViewRegion_MapBmpMgr(lat_max, lon_min, lat_min, lon_max);
 
 
                     int DrawWidth = this.splitContainer2.Panel1.Right;
@@ -1022,7 +1020,7 @@ namespace VideoTrack
 
                 //alt
                 double lat_max = 0.0, lon_max = 0.0, lat_min = 0.0, lon_min = 0.0, alt_max = 0.0, alt_min = 0.0;
-                CGarmapFileDLLWrapper.GetAutoScaleValue_GMPF(ref lat_max, ref lon_min, ref lat_min, ref lon_max, ref alt_max, ref alt_min);
+                CGarmapFileDLLWrapper.GetAutoScaleValue_GMPF(ref lon_min, ref lat_max, ref lon_max, ref lat_min, ref alt_max, ref alt_min);
 
                 m_apd.SetAltScale(alt_min, alt_max); //altitude
 
@@ -2687,17 +2685,17 @@ namespace VideoTrack
 
                     // The centre is read before refitting so the view can be put back on the same
                     // spot after the zoom.
-                    CMapBmpManagerDLLWrapper.getCenter_MapBmpMgr(ref clon, ref clat);
+                    CMapBmpManagerDLLWrapper.getCenter_MapBmpMgr(ref clat, ref clon);
 
-                    CGarmapFileDLLWrapper.GetAutoScaleValue_GMPF(ref lat_max, ref lon_min, ref lat_min, ref lon_max, ref alt_max, ref alt_min);
-                    CMapBmpManagerDLLWrapper.SetGeoCoordViewRegion_MapBmpMgr(lon_min, lat_max, lon_max, lat_min);
+                    CGarmapFileDLLWrapper.GetAutoScaleValue_GMPF(ref lon_min, ref lat_max, ref lon_max, ref lat_min, ref alt_max, ref alt_min);
+                    CMapBmpManagerDLLWrapper.SetGeoCoordViewRegion_MapBmpMgr(lat_max, lon_min, lat_min, lon_max);
 
                     // Fitting to the track bounds first makes each zoom factor relative to the
                     // fitted view, not to the previous zoom.
                     CMapBmpManagerDLLWrapper.FitViewRegion_MapBmpMgr();
 
                     CMapBmpManagerDLLWrapper.setZoom_MapBmpMgr(m_zoomfactor[m_zoomindex]);
-                    CMapBmpManagerDLLWrapper.centering_MapBmpMgr(clon, clat);
+                    CMapBmpManagerDLLWrapper.centering_MapBmpMgr(clat, clon);
 
 
                     fTrackPixelDataValid = false;
