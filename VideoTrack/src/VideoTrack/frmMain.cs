@@ -732,17 +732,17 @@ namespace VideoTrack
 
                 int sdno = -1;
                 int edno = -1;
-                int CntrdsDno = 0;
-                int CntrdeDno = 0; 
+                int fromDno = 0;
+                int toDno = 0; 
 
                 // Segment numbers passed to the library start at 1, not 0.
                 for (int i = 1; i <= SegCount; i++)
                 {
 
-                    CGarmapFileDLLWrapper.GetInAirFromTo_GMPF(m_currentTrackNo, i, m_flyingThreshold, ref CntrdsDno, ref CntrdeDno);
+                    CGarmapFileDLLWrapper.GetInAirFromTo_GMPF(m_currentTrackNo, i, m_flyingThreshold, ref fromDno, ref toDno);
                     // A segment whose airborne start is not before its end has no flight in it and
                     // is skipped.
-                    if (CntrdsDno >= CntrdeDno)
+                    if (fromDno >= toDno)
                     {
                         continue;
                     }
@@ -754,12 +754,12 @@ namespace VideoTrack
                     // landing, including any ground time between segments.
                     if (0 > sdno)
                     {
-                        sdno = CntrdsDno;
-                        edno = CntrdeDno;
+                        sdno = fromDno;
+                        edno = toDno;
                     }
                     else if( 0 <= sdno )
                     {
-                        edno = CntrdeDno;
+                        edno = toDno;
                     }
                     
                 }
@@ -970,16 +970,16 @@ namespace VideoTrack
 
                 //alt
                 int lastseg = CGarmapFileDLLWrapper.GetTrackSegmentCount_GMPF(m_currentTrackNo);
-                int m, n;
-                int sgdno = 0;
+                int sUnixUTC, eUnixUTC;
+                int sdno = 0;
                 int edno = 0;
-                CGarmapFileDLLWrapper.GetInAirFromTo_GMPF(m_currentTrackNo, 1, m_flyingThreshold, ref sgdno, ref edno);
+                CGarmapFileDLLWrapper.GetInAirFromTo_GMPF(m_currentTrackNo, 1, m_flyingThreshold, ref sdno, ref edno);
                 // The graph's time axis runs from the takeoff of segment 1 to the landing of the
                 // last segment, so ground time before and after is off-scale.
-                m = CGarmapFileDLLWrapper.GetTrackUnixUTC_GMPF(m_currentTrackNo, sgdno);
-                CGarmapFileDLLWrapper.GetInAirFromTo_GMPF(m_currentTrackNo, lastseg, m_flyingThreshold, ref sgdno, ref edno);
-                n = CGarmapFileDLLWrapper.GetTrackUnixUTC_GMPF(m_currentTrackNo, edno);
-                m_apd.SetXScale(m, n);
+                sUnixUTC = CGarmapFileDLLWrapper.GetTrackUnixUTC_GMPF(m_currentTrackNo, sdno);
+                CGarmapFileDLLWrapper.GetInAirFromTo_GMPF(m_currentTrackNo, lastseg, m_flyingThreshold, ref sdno, ref edno);
+                eUnixUTC = CGarmapFileDLLWrapper.GetTrackUnixUTC_GMPF(m_currentTrackNo, edno);
+                m_apd.SetXScale(sUnixUTC, eUnixUTC);
                 m_apd.SetAltScale(alt_min, alt_max); //altitude
                 m_apd.SetViewSize(this.tPAlt.Width, this.tPAlt.Height);
                 
@@ -1008,14 +1008,14 @@ namespace VideoTrack
                 // rescale the graph without touching the map view.
                 int lastseg = CGarmapFileDLLWrapper.GetTrackSegmentCount_GMPF(m_currentTrackNo);
 
-                int m, n;
-                int sgdno = 0;
+                int sUnixUTC, eUnixUTC;
+                int sdno = 0;
                 int edno = 0;
-                CGarmapFileDLLWrapper.GetInAirFromTo_GMPF(m_currentTrackNo, 1, m_flyingThreshold, ref sgdno, ref edno);
-                m = CGarmapFileDLLWrapper.GetTrackUnixUTC_GMPF(m_currentTrackNo, sgdno);
-                CGarmapFileDLLWrapper.GetInAirFromTo_GMPF(m_currentTrackNo, lastseg, m_flyingThreshold, ref sgdno, ref edno);                
-                n = CGarmapFileDLLWrapper.GetTrackUnixUTC_GMPF(m_currentTrackNo, edno);
-                m_apd.SetXScale(m, n);
+                CGarmapFileDLLWrapper.GetInAirFromTo_GMPF(m_currentTrackNo, 1, m_flyingThreshold, ref sdno, ref edno);
+                sUnixUTC = CGarmapFileDLLWrapper.GetTrackUnixUTC_GMPF(m_currentTrackNo, sdno);
+                CGarmapFileDLLWrapper.GetInAirFromTo_GMPF(m_currentTrackNo, lastseg, m_flyingThreshold, ref sdno, ref edno);                
+                eUnixUTC = CGarmapFileDLLWrapper.GetTrackUnixUTC_GMPF(m_currentTrackNo, edno);
+                m_apd.SetXScale(sUnixUTC, eUnixUTC);
 
 
                 //alt
@@ -1580,7 +1580,7 @@ namespace VideoTrack
                     double climbrate = CFlightAnalysisDLLWrapper.GetClimbRateFlightData(ci);
                     // The centering status is looked up at the climb's start index; positive means
                     // clockwise and is shown as R, otherwise L.
-                    int crtpfst = CFlightAnalysisDLLWrapper.GetCenteringStatusFlightData(sIndex);
+                    int centeringStatus = CFlightAnalysisDLLWrapper.GetCenteringStatusFlightData(sIndex);
 
                     String staltData = (sAltitude + m_altcal).ToString("F0");
                     String enaltData = (eAltitude + m_altcal).ToString("F0");
@@ -1590,7 +1590,7 @@ namespace VideoTrack
                     // Time is the difference of two whole-second Unix times, so the F1 format
                     // always ends in .0.
                     String timeData = (eUnixUTC - sUnixUTC).ToString("F1");
-                    String turndirData = (0 < crtpfst) ? "R" : "L";
+                    String turndirData = (0 < centeringStatus) ? "R" : "L";
                     String climbrData = climbrate.ToString("F1");
 
 
@@ -1688,13 +1688,13 @@ namespace VideoTrack
                     double dist = CFlightAnalysisDLLWrapper.GetStraightGlideDistanceFlightData(fi);
                     String distData = dist.ToString("F0");
 
-                    double remydRatio = CFlightAnalysisDLLWrapper.GetStraightGlideSpeedFlightData(fi);
-                    String remydRatioStr = remydRatio.ToString("F1");
+                    double speed = CFlightAnalysisDLLWrapper.GetStraightGlideSpeedFlightData(fi);
+                    String speedStr = speed.ToString("F1");
 
                     double lbd = CFlightAnalysisDLLWrapper.GetStraightGlideLbyDFlightData(fi);
                     String lbdStr = lbd.ToString("F1");
 
-                    dGVFliAnaLbyD.Rows.Add(staltData, enaltData, getaltData, distData, remydRatioStr, lbdStr);
+                    dGVFliAnaLbyD.Rows.Add(staltData, enaltData, getaltData, distData, speedStr, lbdStr);
 
                 }
 
@@ -1763,16 +1763,16 @@ namespace VideoTrack
                 {
                     return;
                 }
-                int SegmentDataNo = 0;
+                int SegmentNo = 0;
                 int AltGrhDataNo = 0;
-                CGarmapFileDLLWrapper.ConvertTrackDno_to_SegmentDno_GMPF(m_currentTrackNo, m_nearestDataNo, ref SegmentDataNo,
+                CGarmapFileDLLWrapper.ConvertTrackDno_to_SegmentDno_GMPF(m_currentTrackNo, m_nearestDataNo, ref SegmentNo,
                     ref AltGrhDataNo);
 
                 // The library's segment numbers start at 1; s_altgrath is indexed from 0.
-                SegmentDataNo = SegmentDataNo - 1;
-                if (0 <= SegmentDataNo && 0 <= AltGrhDataNo)
+                SegmentNo = SegmentNo - 1;
+                if (0 <= SegmentNo && 0 <= AltGrhDataNo)
                 {
-                    int ix = s_altgrath[SegmentDataNo][AltGrhDataNo].X;
+                    int ix = s_altgrath[SegmentNo][AltGrhDataNo].X;
                     int height = this.tPAlt.Height;
 
                     e.Graphics.DrawLine(Pens.Red, ix, 0, ix, height);
@@ -2322,10 +2322,10 @@ namespace VideoTrack
             {
                 
                 int sgno = 0;
-                int dno = 0;
+                int sgdno = 0;
                 // Stored so a context-menu command can act on the point that was under the
                 // right-click.
-                m_changePlaying_dno = findNearestTrackPoint(e.Location, ref sgno, ref dno);
+                m_changePlaying_dno = findNearestTrackPoint(e.Location, ref sgno, ref sgdno);
 
 
                 if (e.Button == MouseButtons.Left)
@@ -2482,10 +2482,10 @@ namespace VideoTrack
                     return;
                 }
 
-                int SegExtrkNo = 0;
+                int CurSegNo = 0;
                 int CurSegDataNo = 0;
 
-                m_nearestDataNo = findNearestTrackPoint(e.Location, ref SegExtrkNo, ref CurSegDataNo);
+                m_nearestDataNo = findNearestTrackPoint(e.Location, ref CurSegNo, ref CurSegDataNo);
 
 
 
@@ -2883,18 +2883,18 @@ namespace VideoTrack
                 s_trackAnalysisPoints = new Point[dtcnt];
                 for (int dno = 0; dno < dtcnt; dno++)
                 {
-                    int sgdata = 0, sgres = 0;
+                    int sgno = 0, sgdno = 0;
                     // The analysis index is made relative to the track by adding the analysed
                     // start.
                     int adjdno = (dno + sdno) + m_flightAnalysisStartDno;
-                    CGarmapFileDLLWrapper.ConvertTrackDno_to_SegmentDno_GMPF(m_currentTrackNo, adjdno, ref sgdata, ref sgres);
+                    CGarmapFileDLLWrapper.ConvertTrackDno_to_SegmentDno_GMPF(m_currentTrackNo, adjdno, ref sgno, ref sgdno);
                     // Segment numbers from the library start at 1; s_trackpoints is indexed from
                     // 0.
-                    sgdata--;
+                    sgno--;
 
                     // Points are copied from the cached track pixels, so they are valid only after
                     // MakeTracklogPixelData.
-                    s_trackAnalysisPoints[dno] = new Point(s_trackpoints[sgdata][sgres].X, s_trackpoints[sgdata][sgres].Y);
+                    s_trackAnalysisPoints[dno] = new Point(s_trackpoints[sgno][sgdno].X, s_trackpoints[sgno][sgdno].Y);
                 }
 
             }
@@ -3008,7 +3008,7 @@ namespace VideoTrack
             {
                 // Only the track at m_currentTrackNo of the added file is copied.
                 int count = CGarmapFileDLLWrapper.GetTrackDataCount_GMPF(m_currentTrackNo);
-                CTrackLog[] tmp = new CTrackLog[count];
+                CTrackLog[] tracklog = new CTrackLog[count];
                 for (int i = 0; i < count; i++)
                 {
                     double lat = 0.0;
@@ -3020,20 +3020,20 @@ namespace VideoTrack
                     double verspd = 0.0;
                     int unixutc = 0;
                     getTracklogData(i, ref lat, ref lon, ref alt, ref vel, ref dir, ref lbyd, ref verspd, ref unixutc);
-                    tmp[i] = new CTrackLog();
-                    tmp[i].lat = lat;
-                    tmp[i].lon = lon;
-                    tmp[i].alt = alt;
-                    tmp[i].vel = vel;
-                    tmp[i].dir = dir;
-                    tmp[i].lbyd = lbyd;
-                    tmp[i].vertspd = verspd;
-                    tmp[i].unixutc = unixutc;
+                    tracklog[i] = new CTrackLog();
+                    tracklog[i].lat = lat;
+                    tracklog[i].lon = lon;
+                    tracklog[i].alt = alt;
+                    tracklog[i].vel = vel;
+                    tracklog[i].dir = dir;
+                    tracklog[i].lbyd = lbyd;
+                    tracklog[i].vertspd = verspd;
+                    tracklog[i].unixutc = unixutc;
                 }
 
                 // The four lists must always grow together; every drawing and update loop indexes
                 // them with the same t.
-                s_addtracks.Add(tmp);
+                s_addtracks.Add(tracklog);
                 Point[] tp = new Point[count];
                 s_addtrackplots.Add(tp);
                 Point[] tp2 = new Point[count];
