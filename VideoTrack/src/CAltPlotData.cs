@@ -112,7 +112,7 @@ public class CAltPlotData
         {
             double xx = (x - m_xmin);
             double xlen = (m_xmax - m_xmin);
-            pix = (int)((xx / xlen) * (double)m_scr_width);
+            pix = (int)((xx / xlen) * m_scr_width);
         }
         catch (Exception)
         {
@@ -134,7 +134,7 @@ public class CAltPlotData
         try
         {
             double xlen = (m_xmax - m_xmin);
-            x = ((double)xlen / (double)m_scr_width) * px + m_xmin;
+            x = (xlen / m_scr_width) * px + m_xmin;
         }
         catch (Exception)
         {
@@ -157,7 +157,7 @@ public class CAltPlotData
 
         try
         {
-            pixel = (int)((1.0 - (y - m_ymin) / (m_ymax - m_ymin)) * (double)m_scr_height);
+            pixel = (int)((1.0 - (y - m_ymin) / (m_ymax - m_ymin)) * m_scr_height);
         }
         catch (Exception)
         {
@@ -175,7 +175,7 @@ public class CAltPlotData
     {
         try
         {
-            return (double)((double)m_ymax - ((double)py / (double)m_scr_height) * (m_ymax - m_ymin));
+            return m_ymax - ((double)py / m_scr_height) * (m_ymax - m_ymin);
         }
         catch (Exception)
         {

@@ -29,8 +29,7 @@ namespace WpfControlLibrary1
         public double getMediaTotalSeconds()
         {
             // Returns the current playback position in seconds.
-            double value = mediaElement1.Position.TotalSeconds;
-            return value;
+            return mediaElement1.Position.TotalSeconds;
         }
         public void setMediaPosition(double sec)
         {

@@ -124,7 +124,7 @@ namespace VideoTrack
                 XmlSerializer serializer = new XmlSerializer(typeof(CAreaInfoManipulator));
                 // CreateDirectory does nothing if the folder already exists, so a first save works
                 // without a prior load.
-                DirectoryInfo di = Directory.CreateDirectory(@path);
+                Directory.CreateDirectory(@path);
                 using (FileStream fs = new FileStream(@path + @filename, FileMode.Create))
                 {
                     serializer.Serialize(fs, m_aim);

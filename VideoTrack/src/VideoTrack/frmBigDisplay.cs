@@ -28,23 +28,19 @@ namespace VideoTrack
         {
             // F1 gives one decimal, so 12.345 becomes "12.3km/h". Formatting follows the current
             // culture.
-            string txt = d.ToString("F1") + "km/h";
-            tBSpeed.Text = txt;
+            tBSpeed.Text = d.ToString("F1") + "km/h";
         }
         public void setAlt(double d)
         {
-            string txt = d.ToString("F0") + "m";
-            tBAlt.Text = txt;
+            tBAlt.Text = d.ToString("F0") + "m";
         }
         public void setVerticalSpeed(double d)
         {
-            string txt = d.ToString("F1") + "m/s";
-            tBVsd.Text = txt;
+            tBVsd.Text = d.ToString("F1") + "m/s";
         }
         public void setLbyD(double d)
         {
-            string txt = "L/D=" + d.ToString("F1");
-            tBLbyD.Text = txt;
+            tBLbyD.Text = "L/D=" + d.ToString("F1");
         }
 
 

@@ -192,9 +192,7 @@ namespace VideoTrack
             try
             {
 
-                string[] arglist = Environment.GetCommandLineArgs();
-
-                processOpenFilelist(arglist);
+                processOpenFilelist(Environment.GetCommandLineArgs());
 
             }
             catch (System.Exception ex)
@@ -372,7 +370,7 @@ namespace VideoTrack
                     m_frmVideo = new frmVideo();
                 }
 
-                m_frmVideo.setfrmMain((frmMain)this);
+                m_frmVideo.setfrmMain(this);
 
                 m_frmVideo.Height = this.Height - m_frmBigDisplay.Height;
                 m_frmVideo.Width = m_frmBigDisplay.Width;
@@ -3034,10 +3032,8 @@ namespace VideoTrack
                 // The four lists must always grow together; every drawing and update loop indexes
                 // them with the same t.
                 s_addtracks.Add(tracklog);
-                Point[] tp = new Point[count];
-                s_addtrackplots.Add(tp);
-                Point[] tp2 = new Point[count];
-                s_addaltgrhs.Add(tp2);
+                s_addtrackplots.Add(new Point[count]);
+                s_addaltgrhs.Add(new Point[count]);
 
                 CAddTrackInfo ati = new CAddTrackInfo();
                 // -1 means no glider has been plotted for this track yet.
@@ -3518,17 +3514,14 @@ namespace VideoTrack
 
             // Files are opened in the order track, map, video, because map centring and video
             // placement read the loaded track.
-            string[] fnlist = { cpf.tracklogfile };
-            processOpenFilelist(fnlist);
+            processOpenFilelist(new string[] { cpf.tracklogfile });
 
             // The one-second pauses block the UI thread between steps.
             System.Threading.Thread.Sleep(1000);
-            string[] fnlist2 = { cpf.mapfile };
-            processOpenFilelist(fnlist2);
+            processOpenFilelist(new string[] { cpf.mapfile });
 
             System.Threading.Thread.Sleep(1000);
-            string[] fnlist3 = { cpf.videofile };
-            processOpenFilelist(fnlist3);
+            processOpenFilelist(new string[] { cpf.videofile });
 
             System.Threading.Thread.Sleep(1000);
             this.Left = cpf.frmMain_pos.X;

@@ -50,7 +50,7 @@ namespace VideoTrack
         //**親フォーム指定**//
         public void setfrmMain(frmMain f)
         {
-            m_frmMain = (frmMain)f;
+            m_frmMain = f;
         }
 
         //**Playボタン**//
@@ -291,8 +291,7 @@ namespace VideoTrack
                     // The typed value is sent below; the site altitude is stored as the target so
                     // the automatic calibration at the first second does not overwrite it.
                     m_altcal = m_frmAltCal.getAltCalVal();
-                    double altitude = m_frmAltCal.requestTakeoffAltitude(m_takeoffLatitude, m_takeoffLongtude);
-                    m_target_altitude_value = altitude;
+                    m_target_altitude_value = m_frmAltCal.requestTakeoffAltitude(m_takeoffLatitude, m_takeoffLongtude);
                 }
                 else if (DialogResult.Ignore == result)
                 {
@@ -318,7 +317,7 @@ namespace VideoTrack
                 // Only seeks within [0, duration); other values are ignored.
                 if (0 <= tBVideo.Value && userControl11.getMediaDuration() > tBVideo.Value)
                 {
-                    userControl11.setMediaPosition((double)tBVideo.Value);              // シーク機能
+                    userControl11.setMediaPosition(tBVideo.Value);              // シーク機能
                 }
             }
             catch (Exception ex)
