@@ -39,9 +39,9 @@ namespace GPSData {
         /// seconds (32400 = 9 hours) and map datum.
         /// </summary>
         GPSDownloadPreference[] m_dlpref = {
-            new GPSDownloadPreference("Garmin", "COMM", (Int16)1, 115200, 32400, "WGS 84"),
-            new GPSDownloadPreference("Galvetec", "6030", (Int16)4, 115200, 32400, "WGS 84"),
-            new GPSDownloadPreference("SkyTraq", "FL", (Int16)4, 115200, 32400, "WGS 84")
+            new GPSDownloadPreference(GPSManufacture.GPS_GARMIN(), "COMM", 1, 115200, 32400, "WGS 84"),
+            new GPSDownloadPreference(GPSManufacture.GPS_GALVETEC(), "6030", 4, 115200, 32400, "WGS 84"),
+            new GPSDownloadPreference(GPSManufacture.GPS_SKYTRAQ(), "FL", 4, 115200, 32400, "WGS 84")
         };
         /// <summary>
         /// Maps a manufacturer name to its slot in m_dlpref, which must stay in the order Garmin,
@@ -66,7 +66,7 @@ namespace GPSData {
         public Int16 commport(string ma) { return m_dlpref[idx(ma)].commport; }
         public void commport(string ma, Int16 cp) { m_dlpref[idx(ma)].commport = cp; }
         public int baudrate(string ma) { return m_dlpref[idx(ma)].baudrate; }
-        public void baudrate(string ma, int cp) { m_dlpref[idx(ma)].baudrate = cp; }
+        public void baudrate(string ma, int br) { m_dlpref[idx(ma)].baudrate = br; }
     }
 
     public class GPSDownloadPreference {

@@ -6,6 +6,7 @@ using GPSData;
 using MapDatumDLLWrapper;
 using MapBmpManagerDLLWrapper;
 using GarmapFileDLLWrapper;
+using PROGRAM_CONSTANT;
 
 
 namespace GPSDownload
@@ -38,7 +39,7 @@ namespace GPSDownload
         {
             // This is a relative path, so it resolves against the working directory, and saving on
             // close writes to the same file.
-            g_GPSDataMgr.load("gpsdatamgr_options.xml");
+            g_GPSDataMgr.load(CDefine.GPSDATAMGR_OPTION_FILENAME);
         }
 
         /// <summary>
@@ -48,7 +49,7 @@ namespace GPSDownload
         /// <param name="e"></param>
         private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            g_GPSDataMgr.save("gpsdatamgr_options.xml");
+            g_GPSDataMgr.save(CDefine.GPSDATAMGR_OPTION_FILENAME);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using FOLDER_OPTION;
+using PROGRAM_CONSTANT;
 using System.IO;
 using System.Xml.Serialization;
 
@@ -19,7 +20,7 @@ namespace VideoTrack
         {
             get
             {
-                return "options.xml";
+                return CDefine.OPTION_FILENAME;
             }
         }
 
@@ -193,7 +194,7 @@ namespace VideoTrack
                 // Options are stored per user under the roaming application data folder.
                 string xmlPath =
                     System.Environment.GetFolderPath(
-                    System.Environment.SpecialFolder.ApplicationData) + @"\Fukuro\VideoTrack\";
+                    System.Environment.SpecialFolder.ApplicationData) + CDefine.DATA_FOLDER;
 
                 XmlSerializer xmlSerializer =
                     new XmlSerializer(typeof(CFolderOption));
@@ -228,7 +229,7 @@ namespace VideoTrack
             {
                 string xmlPath =
                     Environment.GetFolderPath(
-                    Environment.SpecialFolder.ApplicationData) + @"\Fukuro\VideoTrack\";
+                    Environment.SpecialFolder.ApplicationData) + CDefine.DATA_FOLDER;
 
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(CFolderOption));
 
