@@ -26,7 +26,7 @@ namespace WpfControlLibrary1
         {
             mediaElement1.Close();
         }
-        public double getMediaTotalSeconds()
+        public double getMediaPosition()
         {
             // Returns the current playback position in seconds.
             return mediaElement1.Position.TotalSeconds;

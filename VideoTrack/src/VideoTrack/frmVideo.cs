@@ -196,7 +196,7 @@ namespace VideoTrack
                 double dir = 0;
 
                 // メイン時刻・動画時刻の合算系のもの
-                System.DateTime dtNow = m_takeoffTime.AddSeconds(userControl11.getMediaTotalSeconds()
+                System.DateTime dtNow = m_takeoffTime.AddSeconds(userControl11.getMediaPosition()
                                                                  + m_dtcal_main
                                                                  + m_dtcal_sub);
 
@@ -218,18 +218,17 @@ namespace VideoTrack
             try
             {
                 // Truncated to whole seconds; a negative total makes the displayed span negative.
-                int currSec = (int)(userControl11.getMediaTotalSeconds() + m_dtcal_main + m_dtcal_sub);
+                int currSec = (int)(userControl11.getMediaPosition() + m_dtcal_main + m_dtcal_sub);
 
                 string sTime = dt.ToLocalTime().ToLongTimeString() + " ";
                 string sAlt = (alt + m_altcal).ToString("F1") + "m ";
                 string sVel = vel.ToString("F1") + "km/h ";
                 string sDir = dir.ToString() + "deg ";
 
-                // Shown is elapsed time since takeoff, not remaining time.
                 TimeSpan ts = new TimeSpan(0, 0, currSec);
-                string sRemain = ts.ToString();
+                string sElapsed = ts.ToString();
 
-                this.toolStripStatusLabel1.Text = sTime + sAlt + sVel + sDir + sRemain;
+                this.toolStripStatusLabel1.Text = sTime + sAlt + sVel + sDir + sElapsed;
 
                 // 離陸直後に高度キャリブレーション画面が立ち上がるとイヤなので、動画開始１秒以内で動作
                 // 未だ一度も取得に行っていない場合のみ
@@ -263,7 +262,7 @@ namespace VideoTrack
             {
                 // 動画の総時間を取得して，シークバーの最大値に入れる
                 this.tBVideo.SetRange(0, (int)userControl11.getMediaDuration());
-                this.tBVideo.Value = (int)userControl11.getMediaTotalSeconds();
+                this.tBVideo.Value = (int)userControl11.getMediaPosition();
             }
             catch (Exception ex)
             {
@@ -276,7 +275,7 @@ namespace VideoTrack
         {
             // Makes the current video position count as takeoff time: position 42 s gives offset
             // -42.
-            m_dtcal_main = -(userControl11.getMediaTotalSeconds());                 // キャリブレーション開始時間は常に０秒地点
+            m_dtcal_main = -(userControl11.getMediaPosition());                 // キャリブレーション開始時間は常に０秒地点
         }
 
         //**AltCalボタン**//
@@ -354,7 +353,7 @@ namespace VideoTrack
                 TimeSpan ts = dt - m_takeoffTime;                                // 再生時間を出す
                 // Sets the sub offset so that the current frame maps to dt without moving
                 // playback.
-                m_dtcal_sub = ts.TotalSeconds - m_dtcal_main - userControl11.getMediaTotalSeconds();    // 関係する感度時刻の差分を引く
+                m_dtcal_sub = ts.TotalSeconds - m_dtcal_main - userControl11.getMediaPosition();    // 関係する感度時刻の差分を引く
             }
             catch (Exception ex)
             {
