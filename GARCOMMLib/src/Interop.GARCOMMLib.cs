@@ -22,33 +22,33 @@ namespace GARCOMMLib
         /// returns.
         /// </summary>
         public int m_dwCookie;
-        public void Receiving(int received, int total)
+        public void Receiving(int nReceived, int nTotal)
         {
             // A sink built for a different event gets this call too, since every sink is advised
             // on the same interface. The null check makes such a sink ignore it.
             if (m_ReceivingDelegate != null)
             {
-                m_ReceivingDelegate(received, total);
+                m_ReceivingDelegate(nReceived, nTotal);
                 return;
             }
 
         }
 
-        public void NMEAReceived(short status, double latitude, double longitude, double altitude, int time, double speed, short quality)
+        public void NMEAReceived(short valid, double lat, double lon, double alt, int t, double vel, short dir)
         {
             if (m_NMEAReceivedDelegate != null)
             {
-                m_NMEAReceivedDelegate(status, latitude, longitude, altitude, time, speed, quality);
+                m_NMEAReceivedDelegate(valid, lat, lon, alt, t, vel, dir);
                 return;
             }
 
         }
 
-        public void ChangeTransferSpeed(int transferSpeed)
+        public void ChangeTransferSpeed(int newSpeed)
         {
             if (m_ChangeTransferSpeedDelegate != null)
             {
-                m_ChangeTransferSpeedDelegate(transferSpeed);
+                m_ChangeTransferSpeedDelegate(newSpeed);
                 return;
             }
 
